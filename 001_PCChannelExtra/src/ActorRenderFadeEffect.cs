@@ -52,6 +52,8 @@ public class ActorRenderFadeEffect : IActorRenderEffect
         }
     }
 
+    void IActorRenderEffect.PlayEffect() { }
+
     public void StopEffect()
     {
         if (!isPlaying) return;

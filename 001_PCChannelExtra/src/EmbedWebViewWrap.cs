@@ -98,8 +98,8 @@ public class EmbedWebViewWrap
 		try
 		{
 			int num = LuaDLL.lua_gettop(L);
-			// With seven arguments showCloseBtn is left out and defaults to true. With eight it is
-			// read from argument 8.
+			// With seven arguments showCloseBtn is left out and the close button stays shown. With
+			// eight it is read from argument 8.
 			if (num == 7)
 			{
 				string path = ToLua.CheckString(L, 1);
@@ -111,7 +111,7 @@ public class EmbedWebViewWrap
 				int top = (int)LuaDLL.luaL_checknumber(L, 5);
 				int left = (int)LuaDLL.luaL_checknumber(L, 6);
 				int bottom = (int)LuaDLL.luaL_checknumber(L, 7);
-				EmbedWebView.Open(path, x, width, height, top, left, bottom, true);
+				EmbedWebView.Open(path, left: left, top: top, right: x, bottom: bottom, width: width, height: height);
 				result = 0;
 			}
 			else if (num == 8)
@@ -124,7 +124,8 @@ public class EmbedWebViewWrap
 				int left2 = (int)LuaDLL.luaL_checknumber(L, 6);
 				int bottom2 = (int)LuaDLL.luaL_checknumber(L, 7);
 				bool showCloseBtn = LuaDLL.luaL_checkboolean(L, 8);
-				EmbedWebView.Open(path2, x2, width2, height2, top2, left2, bottom2, showCloseBtn);
+				EmbedWebView.Open(path2, left: left2, top: top2, right: x2, bottom: bottom2, width: width2, height: height2);
+				EmbedWebView.SetCloseBtnEnabled(showCloseBtn);
 				result = 0;
 			}
 			else

@@ -102,9 +102,9 @@ public class UtilU3dWrap
             else if (count == 2 && TypeChecker.CheckTypes<Action<bool, string>>(L, 2))
             {
                 string url = ToLua.CheckString(L, 1);
-                // TypeChecker has already matched the slot to the delegate type, so ToObject is
-                // enough here.
-                Action<bool, string> callback = (Action<bool, string>)ToLua.ToObject(L, 2);
+                // TypeChecker has already matched the slot to the delegate type; CheckDelegate
+                // turns the Lua function into that delegate.
+                Action<bool, string> callback = (Action<bool, string>)ToLua.CheckDelegate<Action<bool, string>>(L, 2);
                 ToLua.IsNull(callback);
                 UtilU3d.RequestGet(url, callback, 60);
                 return 0;
@@ -161,7 +161,7 @@ public class UtilU3dWrap
             {
                 string url = ToLua.CheckString(L, 1);
                 string body = ToLua.CheckString(L, 2);
-                Action<bool, string> callback = (Action<bool, string>)ToLua.ToObject(L, 3);
+                Action<bool, string> callback = (Action<bool, string>)ToLua.CheckDelegate<Action<bool, string>>(L, 3);
                 ToLua.IsNull(callback);
                 UtilU3d.RequestPost(url, body, callback, 60);
                 return 0;
@@ -213,7 +213,7 @@ public class UtilU3dWrap
             {
                 string url = ToLua.CheckString(L, 1);
                 WWWForm body = (WWWForm)ToLua.CheckObject<WWWForm>(L, 2);
-                Action<bool, string> callback = (Action<bool, string>)ToLua.ToObject(L, 3);
+                Action<bool, string> callback = (Action<bool, string>)ToLua.CheckDelegate<Action<bool, string>>(L, 3);
                 ToLua.IsNull(callback);
                 UtilU3d.RequestPostWWWForm(url, body, callback, 60);
                 return 0;

@@ -17,7 +17,7 @@ using Nirvana;
 /// Static device facade for WebGL builds: decides host channel and device type from a platform
 /// string, and sets memory budget and mobile flag from them.
 /// </summary>
-public class WebGLDevice
+public partial class WebGLDevice
 {
     private static bool isInitialized = false;
     private static string landscape = "landscape";
@@ -96,7 +96,6 @@ public class WebGLDevice
         public static string MgcIOS = "ios";
     }
 
-    public static string platform;
     /// <summary>
     /// Each Is* check pairs a channel test with the platform string, because the same string can
     /// mean different hosts.
@@ -548,7 +547,6 @@ public class WebGLDevice
     /// <summary>
     /// Fired without arguments; the show parameters are dropped.
     /// </summary>
-    public static Action FromByteGameShowWithDict;
     private static void ByteGameShowWithDict(Dictionary<string, object> param)
     {
         FromByteGameShowWithDict?.Invoke();

@@ -14,7 +14,7 @@ public class WxInputField : MonoBehaviour, IPointerClickHandler, IPointerExitHan
         // click.
         if (WebGLChannelAgent.IsWeb())
         {
-            gameObject.GetOrAddComponent<global::WebGLSupport.WebGLInput>();
+            this.GetOrAddComponent<global::WebGLSupport.WebGLInput>();
         }
     }
     void OnEnable()

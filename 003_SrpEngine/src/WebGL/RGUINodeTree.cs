@@ -157,15 +157,14 @@ namespace SrpEngine.WebGL
             node.activeState = RGUICore.ActiveState.Destroy;
             //从树中移除节点
             var parent = node.parent;
-            // When the node is the first or last child, those slots are cleared rather than moved
-            // to its neighbour.
+            // When the node is the first or last child, those slots move to its neighbour.
             if (parent.firstChild == node)
             {
-                parent.firstChild = null;
+                parent.firstChild = node.nextBrother;
             }
             if (parent.lastChild == node)
             {
-                parent.lastChild = null;
+                parent.lastChild = node.prevBrother;
             }
             if (null != node.prevBrother)
             {
@@ -272,7 +271,7 @@ namespace SrpEngine.WebGL
                     continue;
                 // DT is cleared here so later SetDirty calls during Layouting can queue the node
                 // again.
-                node.flag &= unchecked((byte)~Flag.DT);
+                node.flag &= ~(int)Flag.DT;
                 dirtyDepthLists[node.depth].Add(node);
                 if (node.depth >= dirtyDepthCount)
                 {
@@ -323,7 +322,7 @@ namespace SrpEngine.WebGL
                 {
                     var node = nodeList[j];
                     node.entity.OnRender();
-                    node.flag = (byte)(node.flag & unchecked((byte)~RenderClearFlags));
+                    node.flag &= ~RenderClearFlags;
                 }
             }
         }

@@ -85,7 +85,7 @@ namespace SrpEngine.WebGL
         {
             switch (comType)
             {
-                case RGUICore.ComType.RImage:
+                case RGUICore.ComType.Image:
                     return CreateRImage;
                 case RGUICore.ComType.RawImage:
                     return CreateRawImage;

@@ -1,0 +1,14 @@
+using UnityEngine.Events;
+using UnityEngine.UI;
+
+public static class ButtonExtensions
+{
+    /// <summary>
+    /// Replaces every click listener with this one.
+    /// </summary>
+    public static void SetClickListener(this Button button, UnityAction call)
+    {
+        button.onClick.RemoveAllListeners();
+        button.onClick.AddListener(call);
+    }
+}

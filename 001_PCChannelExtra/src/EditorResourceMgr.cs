@@ -1,0 +1,6 @@
+/// <summary>
+/// Bound to Lua by LuaBinder; scripts use no member of it yet.
+/// </summary>
+public class EditorResourceMgr
+{
+}

@@ -1,0 +1,11 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// One prefab of a NodePrefabList.
+/// </summary>
+[Serializable]
+public class NodePrefabElement
+{
+    public GameObject prefab;
+}

@@ -1,0 +1,12 @@
+using System;
+using LuaInterface;
+
+public class System_Collections_Generic_List_stringWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(System.Collections.Generic.List<string>), typeof(System.Object));
+		L.RegFunction("__tostring", ToLua.op_ToString);
+		L.EndClass();
+	}
+}

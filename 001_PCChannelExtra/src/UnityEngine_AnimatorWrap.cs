@@ -1,0 +1,12 @@
+using System;
+using LuaInterface;
+
+public class UnityEngine_AnimatorWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.Animator), typeof(UnityEngine.Behaviour));
+		L.RegFunction("__tostring", ToLua.op_ToString);
+		L.EndClass();
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+using LuaInterface;
+
+public class UnityEngine_CapsuleColliderWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.CapsuleCollider), typeof(UnityEngine.Collider));
+		L.RegFunction("__tostring", ToLua.op_ToString);
+		L.EndClass();
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+using LuaInterface;
+
+public class UnityEngine_Events_UnityEvent_intWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.Events.UnityEvent<int>), typeof(UnityEngine.Events.UnityEventBase));
+		L.RegFunction("__tostring", ToLua.op_ToString);
+		L.EndClass();
+	}
+}

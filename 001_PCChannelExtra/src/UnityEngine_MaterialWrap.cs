@@ -1,0 +1,12 @@
+using System;
+using LuaInterface;
+
+public class UnityEngine_MaterialWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.Material), typeof(UnityEngine.Object));
+		L.RegFunction("__tostring", ToLua.op_ToString);
+		L.EndClass();
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+using LuaInterface;
+
+public class UnityEngine_Texture2DWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.Texture2D), typeof(UnityEngine.Texture));
+		L.RegFunction("__tostring", ToLua.op_ToString);
+		L.EndClass();
+	}
+}

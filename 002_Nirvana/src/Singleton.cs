@@ -1,0 +1,20 @@
+namespace Nirvana
+{
+	/// <summary>
+	/// Lazily created per-type instance holder.
+	/// </summary>
+	public class Singleton<T> where T : class, new()
+	{
+		private static T instance;
+
+		public static T Instance
+		{
+			get
+			{
+				if (instance == null)
+					instance = new T();
+				return instance;
+			}
+		}
+	}
+}

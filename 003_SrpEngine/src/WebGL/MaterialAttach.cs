@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace SrpEngine.WebGL
+{
+    public class MaterialAttach : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace SrpEngine.WebGL
+{
+    public partial class RGUIGraphicRaycasterDatas
+    {
+        // The raycaster record carries no settings.
+        public struct GraphicRaycasterItem
+        {
+        }
+    }
+}

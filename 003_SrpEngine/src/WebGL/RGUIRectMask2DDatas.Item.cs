@@ -1,0 +1,10 @@
+namespace SrpEngine.WebGL
+{
+    public partial class RGUIRectMask2DDatas
+    {
+        // The rect mask record carries no settings.
+        public struct RectMask2DItem
+        {
+        }
+    }
+}

@@ -1,0 +1,12 @@
+// Stands in for EnhancedScroller's IEnhancedScrollerDelegate: what a scroller asks its data source.
+namespace EnhancedUI.EnhancedScroller
+{
+    public interface IEnhancedScrollerDelegate
+    {
+        int GetNumberOfCells(EnhancedScroller scroller);
+
+        float GetCellViewSize(EnhancedScroller scroller, int dataIndex);
+
+        EnhancedScrollerCellView GetCellView(EnhancedScroller scroller, int dataIndex, int cellIndex);
+    }
+}

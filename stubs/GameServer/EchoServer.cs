@@ -1,0 +1,55 @@
+// Stands in for the game's server: listens on 127.0.0.1 and sends every client back what it receives.
+using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
+
+namespace GameServer
+{
+    public sealed class EchoServer : IDisposable
+    {
+        readonly TcpListener m_Listener;
+
+        public int Port { get; }
+
+        // Port 0 takes a free port.
+        public EchoServer(int port = 0)
+        {
+            m_Listener = new TcpListener(IPAddress.Loopback, port);
+            m_Listener.Start();
+            Port = ((IPEndPoint)m_Listener.LocalEndpoint).Port;
+            Task.Run(AcceptLoop);
+        }
+
+        async Task AcceptLoop()
+        {
+            try
+            {
+                while (true)
+                {
+                    var client = await m_Listener.AcceptTcpClientAsync().ConfigureAwait(false);
+                    _ = Task.Run(() => Echo(client));
+                }
+            }
+            catch (Exception) { }
+        }
+
+        static async Task Echo(TcpClient client)
+        {
+            using (client)
+            {
+                var stream = client.GetStream();
+                var buffer = new byte[4096];
+                try
+                {
+                    int n;
+                    while ((n = await stream.ReadAsync(buffer, 0, buffer.Length).ConfigureAwait(false)) > 0)
+                        await stream.WriteAsync(buffer, 0, n).ConfigureAwait(false);
+                }
+                catch (Exception) { }
+            }
+        }
+
+        public void Dispose() => m_Listener.Stop();
+    }
+}

@@ -1,0 +1,87 @@
+// Stands in for UnityEngine.AssetBundle: a bundle is a folder of files; a file's extension gives its asset type.
+using System;
+using System.Collections.Generic;
+using System.IO;
+
+namespace UnityEngine
+{
+    public class AssetBundle : Object
+    {
+        static readonly Dictionary<string, Type> s_Types = new Dictionary<string, Type>(StringComparer.OrdinalIgnoreCase)
+        {
+            { ".prefab", typeof(GameObject) },
+            { ".txt", typeof(TextAsset) }, { ".bytes", typeof(TextAsset) }, { ".json", typeof(TextAsset) }, { ".lua", typeof(TextAsset) },
+            { ".png", typeof(Texture2D) }, { ".jpg", typeof(Texture2D) }, { ".tga", typeof(Texture2D) },
+            { ".mat", typeof(Material) }, { ".shader", typeof(Shader) }, { ".mesh", typeof(Mesh) }, { ".asset", typeof(Mesh) },
+            { ".ttf", typeof(Font) }, { ".otf", typeof(Font) },
+            { ".wav", typeof(AudioClip) }, { ".mp3", typeof(AudioClip) }, { ".ogg", typeof(AudioClip) },
+        };
+
+        readonly string m_Folder;
+        readonly Dictionary<string, Object> m_Loaded = new Dictionary<string, Object>(StringComparer.OrdinalIgnoreCase);
+
+        AssetBundle(string folder) { m_Folder = folder; name = Path.GetFileName(folder); }
+
+        // Null when the folder does not exist.
+        public static AssetBundle LoadFromFile(string path) => Directory.Exists(path) ? new AssetBundle(path) : null;
+
+        public string[] GetAllAssetNames()
+        {
+            var names = new List<string>();
+            foreach (var file in Directory.GetFiles(m_Folder, "*", SearchOption.AllDirectories))
+                names.Add(Path.GetRelativePath(m_Folder, file).Replace('\\', '/'));
+            return names.ToArray();
+        }
+
+        // Finds the file by name, with or without extension, whose type fits; the same object is
+        // answered again until it is destroyed. Null when there is none.
+        public Object LoadAsset(string name, Type type)
+        {
+            if (m_Destroyed || string.IsNullOrEmpty(name)) return null;
+            type = type ?? typeof(Object);
+            var wanted = Path.GetFileNameWithoutExtension(name);
+            var dir = Path.Combine(m_Folder, Path.GetDirectoryName(name) ?? "");
+            if (!Directory.Exists(dir)) return null;
+            foreach (var file in Directory.GetFiles(dir))
+            {
+                if (!string.Equals(Path.GetFileNameWithoutExtension(file), wanted, StringComparison.OrdinalIgnoreCase)) continue;
+                if (Path.HasExtension(name) && !string.Equals(Path.GetFileName(file), Path.GetFileName(name), StringComparison.OrdinalIgnoreCase)) continue;
+                if (!s_Types.TryGetValue(Path.GetExtension(file), out var fileType)) continue;
+                var assetType = type == typeof(Sprite) && fileType == typeof(Texture2D) ? typeof(Sprite) : fileType;
+                if (!type.IsAssignableFrom(assetType)) continue;
+                var key = file + "|" + assetType.Name;
+                if (m_Loaded.TryGetValue(key, out var asset) && asset) return asset;
+                asset = Create(file, assetType, wanted);
+                m_Loaded[key] = asset;
+                return asset;
+            }
+            return null;
+        }
+
+        static Object Create(string file, Type type, string assetName)
+        {
+            Object asset;
+            if (type == typeof(GameObject)) return new GameObject(assetName) { hideFlags = HideFlags.HideAndDontSave };
+            if (type == typeof(TextAsset)) asset = new TextAsset(File.ReadAllText(file));
+            else if (type == typeof(Texture2D) || type == typeof(Sprite))
+            {
+                var tex = new Texture2D(PngSize(file, 16), PngSize(file, 20), TextureFormat.RGBA32, 1, false);
+                tex.name = assetName;
+                asset = type == typeof(Sprite) ? Sprite.Create(tex, new Rect(0, 0, tex.width, tex.height), new Vector2(0.5f, 0.5f)) : tex;
+            }
+            else if (type == typeof(Material)) asset = new Material((Shader)null);
+            else if (type == typeof(Shader)) asset = Shader.Find(assetName);
+            else asset = (Object)Activator.CreateInstance(type, true);
+            asset.name = assetName;
+            return asset;
+        }
+
+        // A PNG's width (offset 16) or height (offset 20); 1 for other files.
+        static int PngSize(string file, int offset)
+        {
+            var head = new byte[24];
+            using (var s = File.OpenRead(file)) if (s.Read(head, 0, 24) < 24 || head[1] != 'P') return 1;
+            return (head[offset] << 24) | (head[offset + 1] << 16) | (head[offset + 2] << 8) | head[offset + 3];
+        }
+    }
+}

@@ -1,0 +1,9 @@
+// Stands in for UnityEngine.TextAsset: the text of a file.
+namespace UnityEngine
+{
+    public class TextAsset : Object
+    {
+        public TextAsset(string text) { this.text = text; }
+        public string text { get; }
+    }
+}

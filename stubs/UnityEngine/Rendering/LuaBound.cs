@@ -1,0 +1,13 @@
+// Stands in for UnityEngine's TextMesh, SpriteRenderer, LineRenderer, Light and ReflectionProbe: types only the Lua bindings name.
+namespace UnityEngine
+{
+    public class TextMesh : Component { }
+
+    public class SpriteRenderer : Renderer { }
+
+    public class LineRenderer : Renderer { }
+
+    public class Light : Behaviour { }
+
+    public class ReflectionProbe : Behaviour { }
+}

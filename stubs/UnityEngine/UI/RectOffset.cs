@@ -1,0 +1,16 @@
+// Stands in for UnityEngine.RectOffset: padding on four sides.
+namespace UnityEngine
+{
+    public class RectOffset
+    {
+        public int left, right, top, bottom;
+
+        public RectOffset(int left, int right, int top, int bottom)
+        {
+            this.left = left; this.right = right; this.top = top; this.bottom = bottom;
+        }
+
+        public int horizontal => left + right;
+        public int vertical => top + bottom;
+    }
+}

@@ -1,0 +1,10 @@
+// Stands in for UnityEngine.UI.Selectable: the base of interactable UI controls.
+using UnityEngine.EventSystems;
+
+namespace UnityEngine.UI
+{
+    public class Selectable : UIBehaviour
+    {
+        public bool interactable { get; set; } = true;
+    }
+}

@@ -1,0 +1,237 @@
+using System;
+using System.Net;
+using System.Text;
+using System.Threading.Tasks;
+using EnhancedUI.EnhancedScroller;
+using LuaInterface;
+using Nirvana;
+using UnityEngine;
+using Xunit;
+
+// UI, platform and Nirvana classes driven from Lua through their wraps, registered as LuaBinder.Bind does.
+public class UiPlatformTests
+{
+    static LuaState NewLua(params Action<LuaState>[] registers)
+    {
+        var L = new LuaState();
+        L.BeginModule(null);
+        foreach (var register in registers)
+            register(L);
+        L.EndModule();
+        return L;
+    }
+
+    static void Put(LuaState L, string name, object o)
+    {
+        L.DoString("function __put(o) " + name + " = o end");
+        L.GetFunction("__put").Call(o);
+    }
+
+    static string Eval(LuaState L, string expr)
+    {
+        L.DoString("function __eval() return tostring(" + expr + ") end");
+        return L.GetFunction("__eval").Invoke<string>();
+    }
+
+    [Fact]
+    public void ListViewAsksLuaForCountAndSizesAndRefreshesVisibleCells()
+    {
+        EngineLoop.Reset();
+        var L = NewLua(ListViewDelegateWrap.Register, ListViewCellWrap.Register);
+        L.DoString(@"
+            asked = {}
+            function count() asked[#asked + 1] = 'count' return 6 end
+            function size(i) asked[#asked + 1] = 'size' .. i return 100 end
+            refreshed = ''
+            function refresh(cell, i) refreshed = refreshed .. i .. ',' end");
+        var del = new ListViewDelegate
+        {
+            numberOfCellsDel = (ListViewDelegate.NumberOfCellsDelegate)DelegateTraits<ListViewDelegate.NumberOfCellsDelegate>.Create(L.GetFunction("count")),
+            cellViewSizeDel = (ListViewDelegate.CellViewSizeDelegate)DelegateTraits<ListViewDelegate.CellViewSizeDelegate>.Create(L.GetFunction("size")),
+        };
+        var refresh = (ListViewCell.RefreshCell)DelegateTraits<ListViewCell.RefreshCell>.Create(L.GetFunction("refresh"));
+        del.cellViewDel = (s, dataIndex, cellIndex) =>
+        {
+            var cell = new GameObject("cell" + dataIndex).AddComponent<ListViewCell>();
+            cell.refreshCell = refresh;
+            return cell;
+        };
+        var go = new GameObject("list", typeof(RectTransform));
+        ((RectTransform)go.transform).sizeDelta = new Vector2(300, 250);
+        var scroller = go.AddComponent<EnhancedScroller>();
+        scroller.spacing = 10;
+        scroller.Delegate = del;
+
+        scroller.ReloadData();
+        scroller.RefreshActiveCellViews();
+        Assert.Equal("count size0 size1 size2 size3 size4 size5", Eval(L, "table.concat(asked, ' ')"));
+        // Cells at 0, 110 and 220 reach into the 250 high view; the one at 330 does not.
+        Assert.Equal("0,1,2,", Eval(L, "refreshed"));
+
+        Put(L, "d", del);
+        Put(L, "scroller", scroller);
+        Assert.Equal("6", Eval(L, "d:GetNumberOfCells(scroller)"));
+        Assert.Equal("100.0", Eval(L, "d:GetCellViewSize(scroller, 3)"));
+        L.Dispose();
+    }
+
+    [Fact]
+    public void QualityLevelNotifiesListenersAndSwitchesControlledObjects()
+    {
+        EngineLoop.Reset();
+        QualityConfig.OnGameStop();
+        QualityConfig.QualityLevel = 0;
+        var L = NewLua(Nirvana_QualityConfigWrap.Register, Nirvana_QualityControlActiveWrap.Register);
+        var go = new GameObject("hd");
+        go.SetActive(false);
+        var control = go.AddComponent<QualityControlActive>();
+        control.ActiveLevels.Add(0);
+        go.SetActive(true);
+
+        L.DoString(@"
+            heard = 0
+            node = QualityConfig.ListenQualityChanged(function() heard = heard + 1 end)
+            QualityConfig.QualityLevel = 2");
+        Assert.Equal("1", Eval(L, "heard"));
+        Assert.False(go.activeSelf);
+
+        L.DoString("QualityConfig.QualityLevel = 2");
+        Assert.Equal("1", Eval(L, "heard"));
+        L.DoString("QualityConfig.UnlistenQualtiy(node) QualityConfig.QualityLevel = 0");
+        Assert.Equal("1", Eval(L, "heard"));
+        Assert.True(go.activeSelf);
+
+        var config = ScriptableObject.CreateInstance<QualityConfig>();
+        config.Levels = new[] { new Nirvana.QualityLevel { Name = "high" }, new Nirvana.QualityLevel { Name = "low" } };
+        Put(L, "config", config);
+        Assert.Same(config.Levels[1], Lookup(L, "config:GetLevel('low')"));
+        Assert.Same(config.Levels[0], Lookup(L, "config:GetLevel(0)"));
+        QualityConfig.OnGameStop();
+        L.Dispose();
+    }
+
+    static object Lookup(LuaState L, string expr)
+    {
+        L.DoString("function __get() return " + expr + " end");
+        return L.GetFunction("__get").Invoke<object>();
+    }
+
+    [Fact]
+    public void NameTableAddsUniqueNamesAndFindsWidgets()
+    {
+        var L = NewLua(Nirvana_UINameTableWrap.Register, Nirvana_UINameTable_BindPairWrap.Register);
+        var table = new GameObject("overlay").AddComponent<UINameTable>();
+        var btn = new GameObject("btn");
+        Put(L, "t", table);
+        Put(L, "btn", btn);
+        L.DoString("first = t:Add('CloseBtn', btn) again = t:Add('CloseBtn', t.gameObject)");
+        Assert.Equal("true false", Eval(L, "tostring(first) .. ' ' .. tostring(again)"));
+        Assert.Equal("1", Eval(L, "t:GetCount()"));
+        Assert.Same(btn, Lookup(L, "t:GetBindPair(0).Widget"));
+        Assert.Same(btn, table.Find("CloseBtn"));
+        Assert.Null(table.Find("Missing"));
+        L.Dispose();
+    }
+
+    [Fact]
+    public void AudioItemPlaysPausesAndStopsThroughItsPool()
+    {
+        EngineLoop.Reset();
+        var L = NewLua(Nirvana_AudioItemWrap.Register);
+        var item = ScriptableObject.CreateInstance<AudioItem>();
+        Put(L, "item", item);
+        Assert.Equal("false", Eval(L, "item:IsValid()"));
+
+        var clip = new AudioClip { name = "hit", length = 1f };
+        typeof(AudioItem).GetField("subItems", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+            .SetValue(item, new[] { new AudioSubItem { Clip = clip, Volume = 0.5f } });
+        var pool = new GameObject("pool").AddComponent<AudioSourcePool>();
+        Put(L, "pool", pool);
+        var controller = (IAudioController)Lookup(L, "item:Play(pool)");
+        var source = pool.GetComponentInChildren<AudioSource>();
+        Assert.True(controller.IsPlaying);
+        Assert.Same(clip, source.clip);
+        Assert.Equal(0.5f, source.volume);
+
+        controller.Pause();
+        Assert.False(controller.IsPlaying);
+        controller.Resume();
+        Assert.True(controller.IsPlaying);
+        controller.Stop();
+        Assert.False(source.isPlaying);
+        Assert.False(source.gameObject.activeSelf);
+        // The stopped source is the one the next play takes.
+        Lookup(L, "item:Play(pool)");
+        Assert.True(source.isPlaying && source.gameObject.activeSelf);
+        L.Dispose();
+    }
+
+    [Fact]
+    public void EffectControlCallsWaiterAfterDuration()
+    {
+        EngineLoop.Reset();
+        var L = NewLua(Nirvana_EffectControlWrap.Register);
+        var effect = new GameObject("fx").AddComponent<EffectControl>();
+        Put(L, "fx", effect);
+        L.DoString("done = false fx.Duration = 0.1 fx:WaitFinsh(function() done = true end) fx:Play()");
+        EngineLoop.Run(2);
+        Assert.Equal("false", Eval(L, "done"));
+        EngineLoop.Run(10);
+        Assert.Equal("true", Eval(L, "done"));
+        L.Dispose();
+    }
+
+    [Fact]
+    public void WebGLPlayerPrefsKeepsValuesAndCountsTheirSize()
+    {
+        WebGLPlayerPrefs.totalSize = 0;
+        WebGLPlayerPrefs.totalTimes = 0;
+        var L = NewLua(WebGLPlayerPrefsWrap.Register);
+        L.DoString(@"
+            WebGLPlayerPrefs.SetString('name', 'abc')
+            WebGLPlayerPrefs.SetInt('lv', 12)
+            WebGLPlayerPrefs.SetString('name', 'abcdef')");
+        Assert.Equal("abcdef 12 0 dflt", Eval(L, "WebGLPlayerPrefs.GetString('name') .. ' ' .. WebGLPlayerPrefs.GetInt('lv') .. ' ' .. WebGLPlayerPrefs.GetInt('none') .. ' ' .. WebGLPlayerPrefs.GetString('none', 'dflt')"));
+        Assert.Equal("3 14", Eval(L, "WebGLPlayerPrefs.totalTimes .. ' ' .. WebGLPlayerPrefs.totalSize"));
+        L.DoString("WebGLPlayerPrefs.DeleteKey('name')");
+        Assert.Equal("false 4", Eval(L, "tostring(WebGLPlayerPrefs.HasKey('name')) .. ' ' .. WebGLPlayerPrefs.totalSize"));
+        L.Dispose();
+    }
+
+    [Fact]
+    public void UtilU3dRequestsCallBackLuaAndStringHelpersHash()
+    {
+        EngineLoop.Reset();
+        var listener = new HttpListener();
+        int port = new System.Random().Next(20000, 40000);
+        listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+        listener.Start();
+        Task.Run(() =>
+        {
+            var ctx = listener.GetContext();
+            byte[] body = Encoding.UTF8.GetBytes("pong " + ctx.Request.HttpMethod);
+            ctx.Response.OutputStream.Write(body, 0, body.Length);
+            ctx.Response.Close();
+        });
+        var L = NewLua(UtilU3dWrap.Register, StringUtilWrap.Register, MD52Wrap.Register, WebGLTouchWrap.Register);
+        L.DoString("UtilU3d.RequestGet('http://127.0.0.1:" + port + "/ping', function(ok, text) got = tostring(ok) .. ' ' .. text end)");
+        for (int i = 0; i < 500 && Eval(L, "got") == "nil"; ++i)
+        {
+            EngineLoop.Step();
+            System.Threading.Thread.Sleep(5);
+        }
+        listener.Stop();
+        Assert.Equal("true pong GET", Eval(L, "got"));
+
+        Assert.Equal("900150983cd24fb0d6963f7d28e17f72", Eval(L, "MD52.GetMD5('abc')"));
+        Assert.Equal("你好 2", Eval(L, "StringUtil.FromBase64String('5L2g5aW9') .. ' ' .. StringUtil.GetCharacterCount('你好')"));
+        L.DoString("UtilU3d.CacheData('k', 'v')");
+        Assert.Equal("v", Eval(L, "UtilU3d.GetCacheData('k')"));
+
+        Input.SetTouches(new Touch { phase = TouchPhase.Moved });
+        Assert.Equal("1", Eval(L, "WebGLTouch.GetTouchCount()"));
+        Assert.Equal(TouchPhase.Moved, (TouchPhase)Convert.ToInt32(Lookup(L, "WebGLTouch.GetTouchPhase(0)")));
+        Input.SetTouches();
+        L.Dispose();
+    }
+}
