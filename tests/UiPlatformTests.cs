@@ -6,6 +6,7 @@ using EnhancedUI.EnhancedScroller;
 using LuaInterface;
 using Nirvana;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using Xunit;
 
 // UI, platform and Nirvana classes driven from Lua through their wraps, registered as LuaBinder.Bind does.
@@ -232,6 +233,59 @@ public class UiPlatformTests
         Assert.Equal("1", Eval(L, "WebGLTouch.GetTouchCount()"));
         Assert.Equal(TouchPhase.Moved, (TouchPhase)Convert.ToInt32(Lookup(L, "WebGLTouch.GetTouchPhase(0)")));
         Input.SetTouches();
+        L.Dispose();
+    }
+
+    [Fact]
+    public void DragEndsInDropCallbackWithTarget()
+    {
+        EngineLoop.Reset();
+        var L = NewLua(UIDragWrap.Register);
+        var item = new GameObject("item");
+        var drag = item.AddComponent<UIDrag>();
+        var slot = new GameObject("slot").AddComponent<UIDrag>();
+        Put(L, "drag", drag);
+        Put(L, "slot", slot);
+        L.DoString(@"
+            ended = false
+            drag:ListenEndDragCallback(function() ended = true end)
+            slot:ListenDropCallback(function(dragObj, dropObj) dropped = { dragObj, dropObj } end)");
+        // The event system's order: begin and drag on the item, drop on the target, end on the item.
+        var e = new PointerEventData(null) { delta = new Vector2(30, 40), pointerDrag = item };
+        drag.OnBeginDrag(e);
+        drag.OnDrag(e);
+        Assert.Equal(new Vector3(30, 40, 0), item.transform.position);
+        slot.OnDrop(e);
+        drag.OnEndDrag(e);
+        Assert.Same(item, Lookup(L, "dropped[1]"));
+        Assert.Same(slot.gameObject, Lookup(L, "dropped[2]"));
+        Assert.Equal("true", Eval(L, "ended"));
+        Assert.Equal(Vector3.zero, item.transform.position);
+
+        // An item that may not be dragged drops nothing.
+        L.DoString("dropped = nil drag:SetIsCanDrag(false)");
+        slot.OnDrop(e);
+        Assert.Equal("nil", Eval(L, "dropped"));
+        L.Dispose();
+    }
+
+    [Fact]
+    public void EventListenerCallsLuaDelegateOnPointerEvent()
+    {
+        var L = NewLua(Nirvana_EventTriggerListenerWrap.Register);
+        var listener = new GameObject("btn").AddComponent<EventTriggerListener>();
+        var e = new PointerEventData(null);
+        Put(L, "l", listener);
+        Put(L, "e", e);
+        L.DoString(@"
+            clicks = 0
+            l:AddPointerClickListener(function(data) clicks = clicks + 1 clicked = data end)
+            l:AddDragListener(function(data) dragged = data end)
+            l:OnDrag(e)");
+        Assert.Same(e, Lookup(L, "dragged"));
+        listener.OnPointerClick(e);
+        Assert.Equal("1", Eval(L, "clicks"));
+        Assert.Same(e, Lookup(L, "clicked"));
         L.Dispose();
     }
 }

@@ -11,4 +11,12 @@ public static class ButtonExtensions
         button.onClick.RemoveAllListeners();
         button.onClick.AddListener(call);
     }
+
+    /// <summary>
+    /// Adds this click listener beside the others.
+    /// </summary>
+    public static void AddClickListener(this Button button, UnityAction call)
+    {
+        button.onClick.AddListener(call);
+    }
 }

@@ -75,7 +75,7 @@ public class ClickManagerWrap
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
-	static int ClickManager_ClickGroundDelegate(IntPtr L)
+	internal static int ClickManager_ClickGroundDelegate(IntPtr L)
 	{
 		try
 		{

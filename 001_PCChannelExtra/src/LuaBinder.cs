@@ -1,5 +1,10 @@
 using System;
 using LuaInterface;
+using static ClickManagerWrap;
+using static PageViewSimpleDelegateWrap;
+using static SrpEngine_WebGL_BaseNetClientWrap;
+using static UIDragWrap;
+using static WebGLSocketNetClientWrap;
 
 public static partial class LuaBinder
 {
@@ -26,7 +31,8 @@ public static partial class LuaBinder
 		CameraFollowWrap.Register(L);
 		ClickManagerWrap.Register(L);
 		ClickableObjectWrap.Register(L);
-		ActorAttachmentWrap.Register(L);
+		ActorAttachEffectWrap.Register(L);
+		ActorFadeoutWrap.Register(L);
 		AttachObjectWrap.Register(L);
 		FollowTargetWrap.Register(L);
 		CGControllerWrap.Register(L);
@@ -155,6 +161,12 @@ public static partial class LuaBinder
 		SrpEngine_WebGL_MainCameraCullUIWrap.Register(L);
 		SrpEngine_AnimatorUtilityWrap.Register(L);
 		SrpEngine_WebGL_UIBaseViewWrap.Register(L);
+		ApplicationBrightnessWrap.Register(L);
+		EmbedWebViewWrap.Register(L);
+		EraseHandlerWrap.Register(L);
+		FloatTweenWrap.Register(L);
+		UIEffectWrap.Register(L);
+		WebGLTouchWrap.Register(L);
 		// Everything up to the matching EndModule is addressed as UnityEngine.X in script. The
 		// nested blocks that follow (RectTransform, UI, Events, EventSystems and the rest) sit
 		// inside it until UnityEngine closes below.
@@ -211,6 +223,7 @@ public static partial class LuaBinder
 		UnityEngine_AudioBehaviourWrap.Register(L);
 		UnityEngine_ColliderWrap.Register(L);
 		UnityEngine_TrackedReferenceWrap.Register(L);
+		UnityEngine_AnimationBlendModeWrap.Register(L);
 		// Nested types of a class go in a module named after that class, so Edge is reached as
 		// UnityEngine.RectTransform.Edge. The class itself is registered above, and this block
 		// only adds what is declared inside it.
@@ -352,6 +365,8 @@ public static partial class LuaBinder
 		Nirvana_ListViewWrap.Register(L);
 		Nirvana_Singleton_OverrideOrderGroupMgrWrap.Register(L);
 		Nirvana_Singleton_RuntimeGUIMgrWrap.Register(L);
+		Nirvana_LoadRawImageURLWrap.Register(L);
+		Nirvana_RichTextGroup2Wrap.Register(L);
 		// Delegate types nested in ToggleClickHandler, EventTriggerListener and ListView go in
 		// submodules named after those classes, giving paths such as
 		// Nirvana.ListView.GetCellDelegate.
@@ -588,6 +603,12 @@ public static partial class LuaBinder
 		L.BeginModule("SrpEngine");
 		SrpEngine_Singleton_MaterialMgrWrap.Register(L);
 		L.BeginModule("WebGL");
+		SrpEngine_WebGL_ShaderWarmupWrap.Register(L);
+		SrpEngine_WebGL_TextWarmupWrap.Register(L);
+		SrpEngine_WebGL_WebGLMemoryWrap.Register(L);
+		SrpEngine_WebGL_WebGLPlatSettingWrap.Register(L);
+		SrpEngine_WebGL_WebGLPreLoadWrap.Register(L);
+		SrpEngine_WebGL_WebGLStealLoadWrap.Register(L);
 		L.BeginModule("WebGLProfiles");
 		L.RegFunction("GetPixelRatioAction", SrpEngine_WebGL_WebGLProfiles_GetPixelRatioAction);
 		L.RegFunction("LuaCollectgarbageAction", SrpEngine_WebGL_WebGLProfiles_LuaCollectgarbageAction);
@@ -625,6 +646,9 @@ public static partial class LuaBinder
 		L.RegFunction("NumberOfCellsDelegate", PageViewSimpleDelegate_NumberOfCellsDelegate);
 		L.RegFunction("CellRefreshDelegate", PageViewSimpleDelegate_CellRefreshDelegate);
 		L.RegFunction("CellRecycleDelegate", PageViewSimpleDelegate_CellRecycleDelegate);
+		L.EndModule();
+		L.BeginModule("RuntimeAssetHelper");
+		RuntimeAssetHelper_WriteHandleWrap.Register(L);
 		L.EndModule();
 		L.BeginModule("WebGLSocketNetClient");
 		L.RegFunction("ReceiveMessageDelegate", WebGLSocketNetClient_ReceiveMessageDelegate);

@@ -163,7 +163,7 @@ public class Nirvana_DeviceToolWrap
 			int arg1;
 			int arg2;
 			Nirvana.DeviceTool.GetScreenSafeArea(out arg0, out arg1, out arg2);
-			ToLua.Push(L, arg0);
+			ToLua.PushValue(L, arg0);
 			LuaDLL.lua_pushinteger(L, arg1);
 			LuaDLL.lua_pushinteger(L, arg2);
 			return 3;
@@ -186,7 +186,7 @@ public class Nirvana_DeviceToolWrap
 			int arg1;
 			int arg2;
 			Nirvana.DeviceTool.GetScreenSafeAreaFix(out arg0, out arg1, out arg2);
-			ToLua.Push(L, arg0);
+			ToLua.PushValue(L, arg0);
 			LuaDLL.lua_pushinteger(L, arg1);
 			LuaDLL.lua_pushinteger(L, arg2);
 			return 3;

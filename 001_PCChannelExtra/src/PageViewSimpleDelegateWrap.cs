@@ -124,7 +124,7 @@ public class PageViewSimpleDelegateWrap
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int PageViewSimpleDelegate_CellRefreshDelegate(IntPtr L)
+	internal static int PageViewSimpleDelegate_CellRefreshDelegate(IntPtr L)
 	{
         try
         {
@@ -156,7 +156,7 @@ public class PageViewSimpleDelegateWrap
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int PageViewSimpleDelegate_NumberOfCellsDelegate(IntPtr L)
+	internal static int PageViewSimpleDelegate_NumberOfCellsDelegate(IntPtr L)
 	{
         try
         {

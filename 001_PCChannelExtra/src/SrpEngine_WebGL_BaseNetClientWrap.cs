@@ -261,7 +261,7 @@ public class SrpEngine_WebGL_BaseNetClientWrap
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
-	static int SrpEngine_WebGL_BaseNetClient_ConnectDelegate(IntPtr L)
+	internal static int SrpEngine_WebGL_BaseNetClient_ConnectDelegate(IntPtr L)
 	{
 		try
 		{

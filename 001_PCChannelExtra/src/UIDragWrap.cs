@@ -352,7 +352,7 @@ public class UIDragWrap
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	private static int UIDrag_DropCallBackAction(IntPtr L)
+	internal static int UIDrag_DropCallBackAction(IntPtr L)
 	{
 		try
 		{

@@ -103,7 +103,7 @@ public class WebGLSocketNetClientWrap
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
-	static int WebGLSocketNetClient_ReceiveMessageDelegate(IntPtr L)
+	internal static int WebGLSocketNetClient_ReceiveMessageDelegate(IntPtr L)
 	{
 		try
 		{

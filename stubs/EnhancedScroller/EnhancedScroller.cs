@@ -195,10 +195,10 @@ namespace EnhancedUI.EnhancedScroller
             float end = scrollPosition + ScrollRectSize;
             float start = padding.top;
             var visible = new List<int>();
-            for (int i = 0; i < sizes.Count && start <= end; ++i)
+            for (int i = 0; i < sizes.Count && start < end; ++i)
             {
                 float cellEnd = start + sizes[i];
-                if (cellEnd >= scrollPosition)
+                if (cellEnd > scrollPosition)
                     visible.Add(i);
                 start = cellEnd + spacing;
             }

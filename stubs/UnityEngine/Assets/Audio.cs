@@ -4,6 +4,9 @@ namespace UnityEngine
     public class AudioClip : Object
     {
         public float length { get; set; }
+
+        public delegate void PCMReaderCallback(float[] data);
+        public delegate void PCMSetPositionCallback(int position);
     }
 
     // A source plays its clip for the clip's length of game time, or until stopped when looping.

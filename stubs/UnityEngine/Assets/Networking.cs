@@ -71,7 +71,11 @@ namespace UnityEngine.Networking
         public ulong downloadedBytes { get; private set; }
         public bool isDone => m_Task != null && m_Task.IsCompleted;
 
-        UnityWebRequest(string url, HttpMethod method, HttpContent content) { this.url = url; m_Method = method; m_Content = content; }
+        public enum Result { InProgress, Success, ConnectionError, ProtocolError, DataProcessingError }
+
+        public Result result => !isDone ? Result.InProgress : error == null ? Result.Success : responseCode >= 400 ? Result.ProtocolError : Result.ConnectionError;
+
+        internal UnityWebRequest(string url, HttpMethod method, HttpContent content) { this.url = url; m_Method = method; m_Content = content; }
 
         public static UnityWebRequest Get(string uri) => new UnityWebRequest(uri, HttpMethod.Get, null);
         public static UnityWebRequest Post(string uri, WWWForm formData) => new UnityWebRequest(uri, HttpMethod.Post, formData.ToContent());
@@ -102,5 +106,24 @@ namespace UnityEngine.Networking
         }
 
         public void Dispose() { m_Content?.Dispose(); }
+    }
+
+    public static class UnityWebRequestTexture
+    {
+        public static UnityWebRequest GetTexture(string uri) => new UnityWebRequest(uri, HttpMethod.Get, null) { downloadHandler = new DownloadHandlerTexture() };
+    }
+
+    // Makes a texture of the downloaded PNG's size; the pixels are not decoded.
+    public class DownloadHandlerTexture : DownloadHandler
+    {
+        public static Texture2D GetContent(UnityWebRequest www)
+        {
+            byte[] d = www.downloadHandler.data;
+            if (d.Length < 24 || d[0] != 0x89 || d[1] != (byte)'P' || d[2] != (byte)'N' || d[3] != (byte)'G')
+                return null;
+            int width = d[16] << 24 | d[17] << 16 | d[18] << 8 | d[19];
+            int height = d[20] << 24 | d[21] << 16 | d[22] << 8 | d[23];
+            return new Texture2D(width, height, TextureFormat.RGBA32, 1, false);
+        }
     }
 }

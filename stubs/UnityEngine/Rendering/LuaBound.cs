@@ -9,5 +9,8 @@ namespace UnityEngine
 
     public class Light : Behaviour { }
 
-    public class ReflectionProbe : Behaviour { }
+    public class ReflectionProbe : Behaviour
+    {
+        public enum ReflectionProbeEvent { ReflectionProbeAdded = 0, ReflectionProbeRemoved = 1 }
+    }
 }

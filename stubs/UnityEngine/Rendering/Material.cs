@@ -35,17 +35,31 @@ namespace UnityEngine
         internal bool m_IsInstance;
 
         public Material(Shader shader) { this.shader = shader; name = shader ? shader.name : ""; }
-        public Material(Material source) { shader = source.shader; name = source.name; foreach (var kv in source.m_Properties) m_Properties[kv.Key] = kv.Value; }
+        public Material(Material source)
+        {
+            shader = source.shader; name = source.name; renderQueue = source.renderQueue;
+            foreach (var kv in source.m_Properties) m_Properties[kv.Key] = kv.Value;
+            m_Keywords.UnionWith(source.m_Keywords);
+        }
 
         public Shader shader { get; set; }
         readonly HashSet<string> m_Keywords = new HashSet<string>();
         public void EnableKeyword(string keyword) => m_Keywords.Add(keyword);
         public void DisableKeyword(string keyword) => m_Keywords.Remove(keyword);
         public bool IsKeywordEnabled(string keyword) => m_Keywords.Contains(keyword);
+        public string[] shaderKeywords { get => new List<string>(m_Keywords).ToArray(); set { m_Keywords.Clear(); m_Keywords.UnionWith(value); } }
+        public int renderQueue { get; set; } = 2000;
         public Texture mainTexture { get => GetTexture(s_MainTex); set => SetTexture(s_MainTex, value); }
 
         public void SetTexture(int nameID, Texture value) => m_Properties[nameID] = value;
         public Texture GetTexture(int nameID) => m_Properties.TryGetValue(nameID, out var v) ? v as Texture : null;
+        public void SetTexture(string name, Texture value) => SetTexture(Shader.PropertyToID(name), value);
+        public void SetTextureScale(string name, Vector2 value) { var st = GetVector(name + "_ST"); m_Properties[Shader.PropertyToID(name + "_ST")] = new Vector4(value.x, value.y, st.z, st.w); }
+        public bool HasProperty(string name) => m_Properties.ContainsKey(Shader.PropertyToID(name));
+        public void SetFloat(string name, float value) => m_Properties[Shader.PropertyToID(name)] = value;
+        public void SetColor(string name, Color value) => m_Properties[Shader.PropertyToID(name)] = value;
+        public Color GetColor(string name) => m_Properties.TryGetValue(Shader.PropertyToID(name), out var v) && v is Color c ? c : default;
+        public Vector4 GetVector(string name) => m_Properties.TryGetValue(Shader.PropertyToID(name), out var v) && v is Vector4 c ? c : default;
         public void SetInt(string name, int value) => m_Properties[Shader.PropertyToID(name)] = value;
         public void SetVector(string name, Vector4 value) => m_Properties[Shader.PropertyToID(name)] = value;
         public void SetVectorArray(int nameID, Vector4[] values) => m_Properties[nameID] = (Vector4[])values.Clone();

@@ -11,6 +11,10 @@ namespace UnityEngine
         public bool forceRenderingOff { get; set; }
         public uint renderingLayerMask { get; set; } = 1;
         public int sortingOrder { get; set; }
+        public int sortingLayerID { get; set; }
+        public string sortingLayerName { get; set; } = "Default";
+        public Rendering.ShadowCastingMode shadowCastingMode { get; set; } = Rendering.ShadowCastingMode.On;
+        public Rendering.ReflectionProbeUsage reflectionProbeUsage { get; set; } = Rendering.ReflectionProbeUsage.BlendProbes;
         public Bounds bounds { get; set; }
 
         public Material[] sharedMaterials { get => (Material[])m_Materials.Clone(); set => m_Materials = value == null ? new Material[0] : (Material[])value.Clone(); }
@@ -36,6 +40,8 @@ namespace UnityEngine
     {
         public Mesh sharedMesh { get; set; }
         public SkinQuality quality { get; set; }
+        Transform[] m_Bones = new Transform[0];
+        public Transform[] bones { get => (Transform[])m_Bones.Clone(); set => m_Bones = value == null ? new Transform[0] : (Transform[])value.Clone(); }
     }
 
     public sealed class MeshFilter : Component

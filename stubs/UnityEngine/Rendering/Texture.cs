@@ -20,6 +20,7 @@ namespace UnityEngine
         public int mipmapCount { get; protected set; } = 1;
         public TextureWrapMode wrapMode { get; set; }
         public FilterMode filterMode { get; set; }
+        public float mipMapBias { get; set; }
     }
 
     public class Texture2D : Texture

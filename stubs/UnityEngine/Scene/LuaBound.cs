@@ -1,7 +1,9 @@
-// Stands in for UnityEngine's Motion and RuntimeAnimatorController: types only the Lua bindings name.
+// Stands in for UnityEngine's Motion, RuntimeAnimatorController and ParticleSystem: types only the Lua bindings name.
 namespace UnityEngine
 {
     public class Motion : Object { }
 
     public class RuntimeAnimatorController : Object { }
+
+    public class ParticleSystem : Component { }
 }

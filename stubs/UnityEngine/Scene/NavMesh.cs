@@ -39,8 +39,11 @@ namespace UnityEngine.AI
     {
         public Vector3 startPosition;
         public Vector3 endPosition;
+        public float costModifier;
+        public bool bidirectional;
         public float width;
         public int area;
+        public int agentTypeID;
     }
 
     public struct NavMeshLinkInstance

@@ -1,10 +1,8 @@
-// Stands in for the engine's ShaderVariantCollection: a set of shader variants that can be warmed up once.
+// Stands in for the engine's ShaderVariantCollection: a set of shader variants to warm up; there is no shader compiler here.
 namespace UnityEngine
 {
     public class ShaderVariantCollection : Object
     {
-        public bool isWarmedUp { get; private set; }
-
-        public void WarmUp() { isWarmedUp = true; }
+        public void WarmUp() { }
     }
 }

@@ -40,6 +40,7 @@ namespace UnityEngine
         public bool pixelPerfect { get; set; }
         public Camera worldCamera { get; set; }
         public int sortingLayerID { get; set; }
+        public string sortingLayerName { get; set; } = "Default";
         public int sortingOrder { get; set; }
         public bool overrideSorting { get; set; }
         public RenderMode renderMode { get; set; }

@@ -41,11 +41,15 @@ namespace UnityEngine.EventSystems
         public static void RemoveRaycasters(IRaycaster baseRaycaster) => s_Raycasters.Remove(baseRaycaster);
     }
 
-    public class PointerEventData
+    public class PointerEventData : BaseEventData
     {
-        public PointerEventData(EventSystem eventSystem) { }
+        public PointerEventData(EventSystem eventSystem) : base(eventSystem) { }
 
         public Vector2 position { get; set; }
+        public Vector2 delta { get; set; }
+        public Vector2 pressPosition { get; set; }
+        // The object a drag started on, handed to the drop target.
+        public GameObject pointerDrag { get; set; }
     }
 
     public struct RaycastResult

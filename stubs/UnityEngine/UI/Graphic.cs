@@ -7,10 +7,12 @@ namespace UnityEngine.UI
     {
         public RectTransform rectTransform => transform as RectTransform;
         public virtual Color color { get; set; } = Color.white;
+        public virtual Material material { get; set; }
     }
 
     public abstract class MaskableGraphic : Graphic
     {
+        public bool maskable { get; set; } = true;
     }
 
     public class RawImage : MaskableGraphic
@@ -20,6 +22,8 @@ namespace UnityEngine.UI
 
     public class Image : MaskableGraphic
     {
+        public enum Type { Simple, Sliced, Tiled, Filled }
+
         public Sprite sprite { get; set; }
 
         // Sizes the rect to the sprite's pixels at 100 pixels per unit.
@@ -35,6 +39,18 @@ namespace UnityEngine.UI
     public class Text : MaskableGraphic
     {
         public virtual string text { get; set; } = "";
+        public int fontSize { get; set; } = 14;
+
+        // The height the text takes laid out in the rect's width.
+        public virtual float preferredHeight
+        {
+            get
+            {
+                float width = rectTransform != null ? rectTransform.rect.width : 0f;
+                var settings = new TextGenerationSettings { fontSize = fontSize, horizontalOverflow = HorizontalWrapMode.Wrap, generationExtents = new Vector2(width, 0f) };
+                return new TextGenerator().GetPreferredHeight(text, settings);
+            }
+        }
     }
 
 }

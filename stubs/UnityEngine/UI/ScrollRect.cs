@@ -5,5 +5,9 @@ namespace UnityEngine.UI
 {
     public class ScrollRect : UIBehaviour
     {
+        public class ScrollRectEvent : UnityEngine.Events.UnityEvent<Vector2> { }
+
+        // 0 is the left end of the content, 1 the right end.
+        public float horizontalNormalizedPosition { get; set; }
     }
 }

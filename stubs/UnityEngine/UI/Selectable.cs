@@ -5,6 +5,8 @@ namespace UnityEngine.UI
 {
     public class Selectable : UIBehaviour
     {
+        public enum Transition { None, ColorTint, SpriteSwap, Animation }
+
         public bool interactable { get; set; } = true;
     }
 }

@@ -1,0 +1,12 @@
+using System;
+using LuaInterface;
+
+public class UnityEngine_EventSystems_EventTriggerWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.EventSystems.EventTrigger), typeof(UnityEngine.MonoBehaviour));
+		L.RegFunction("__tostring", ToLua.op_ToString);
+		L.EndClass();
+	}
+}

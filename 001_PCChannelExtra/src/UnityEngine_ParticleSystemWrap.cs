@@ -1,0 +1,12 @@
+using System;
+using LuaInterface;
+
+public class UnityEngine_ParticleSystemWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.ParticleSystem), typeof(UnityEngine.Component));
+		L.RegFunction("__tostring", ToLua.op_ToString);
+		L.EndClass();
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine.UI;
+
+namespace Nirvana
+{
+    /// <summary>
+    /// Bound to Lua by LuaBinder; scripts use no member of it yet.
+    /// </summary>
+    public class UIGradient : BaseMeshEffect
+    {
+    }
+}
