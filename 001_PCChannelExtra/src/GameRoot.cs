@@ -36,6 +36,7 @@ public class GameRoot : MonoBehaviour, IFeature, IExecute
     private GameObject loaderView;
     private GameObject loginCg;
     private readonly WebGLWasmSplitWindow wasmSplitWindow = new WebGLWasmSplitWindow();
+    private readonly ProfileWindow profileWindow = new ProfileWindow();
 
     private static string GetSetting(string key, string defaultValue)
     {
@@ -66,6 +67,8 @@ public class GameRoot : MonoBehaviour, IFeature, IExecute
         RGUIPools.Initialize();
         var splitWindow = GameObject.Find("GameRoot/UILayer/WebGLWasmSplitWindow");
         wasmSplitWindow.Initialize(splitWindow);
+        profileWindow.Initialize(GameObject.Find("GameRoot/UILayer/ProfileWindow"));
+        if (GetSetting("profile_window", "0") == "1") profileWindow.Open();
         switch (channel)
         {
             case "360": QH360SDK.Instance.Init(); break;
@@ -91,6 +94,7 @@ public class GameRoot : MonoBehaviour, IFeature, IExecute
         luaState = new LuaState();
         string luaDir = GetSetting("lua_dir", Path.Combine(AppContext.BaseDirectory, "Lua"));
         luaState.AddSearchPath(luaDir);
+        WxInputFieldKeyboard.Initialize();
         try
         {
             luaState.DoFile("main.lua");
@@ -102,6 +106,7 @@ public class GameRoot : MonoBehaviour, IFeature, IExecute
             Debug.LogException(e);
         }
         luaUpdate = luaState.GetFunction("Update", false);
+        profileWindow.StartGame(luaState);
         if (GetSetting("lua_monitor", "0") == "1") LuaMonitor.Start();
     }
 
@@ -122,6 +127,10 @@ public class GameRoot : MonoBehaviour, IFeature, IExecute
             Debug.LogException(e);
         }
         if (GetSetting("lua_monitor", "0") == "1") LuaMonitor.Stop();
+        profileWindow.OnGameStop();
+        WxInputFieldKeyboard.OnGameStop();
+        MaterialMgr.Instance.OnGameStop();
+        ChangeSkin.ClearCacheDic();
         EffectOrderGroup.OnGameStop();
         WebGLActors.OnGameStop();
         RGUIEngine.OnGameStop();
@@ -145,6 +154,8 @@ public class GameRoot : MonoBehaviour, IFeature, IExecute
         }
         EmbedWebView.Update();
         wasmSplitWindow.Update();
+        profileWindow.Update();
+        MaterialMgr.Instance.Update();
         if (null != luaUpdate)
         {
             try

@@ -95,6 +95,9 @@ public static partial class LuaBinder
 	static int UnityEngine_AudioClip_PCMSetPositionCallback(IntPtr L) { return Create<UnityEngine.AudioClip.PCMSetPositionCallback>(L, "l2c:UnityEngine_AudioClip_PCMSetPositionCallback"); }
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int Nirvana_ToggleClickHandler_PointerEventDelegate(IntPtr L) { return Create<Nirvana.ToggleClickHandler.PointerEventDelegate>(L, "l2c:Nirvana_ToggleClickHandler_PointerEventDelegate"); }
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int Nirvana_EventTriggerListener_PointerEventDelegate(IntPtr L) { return Create<Nirvana.EventTriggerListener.PointerEventDelegate>(L, "l2c:Nirvana_EventTriggerListener_PointerEventDelegate"); }
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
@@ -102,6 +105,18 @@ public static partial class LuaBinder
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int Nirvana_EventTriggerListener_AxisEventDelegate(IntPtr L) { return Create<Nirvana.EventTriggerListener.AxisEventDelegate>(L, "l2c:Nirvana_EventTriggerListener_AxisEventDelegate"); }
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int Nirvana_ListView_GetCellDelegate(IntPtr L) { return Create<Nirvana.ListView.GetCellDelegate>(L, "l2c:Nirvana_ListView_GetCellDelegate"); }
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int Nirvana_ListView_CellCountDelegate(IntPtr L) { return Create<Nirvana.ListView.CellCountDelegate>(L, "l2c:Nirvana_ListView_CellCountDelegate"); }
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int Nirvana_ListView_GetCellSizeDelegate(IntPtr L) { return Create<Nirvana.ListView.GetCellSizeDelegate>(L, "l2c:Nirvana_ListView_GetCellSizeDelegate"); }
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int Nirvana_ListView_RecycleCellDelegate(IntPtr L) { return Create<Nirvana.ListView.RecycleCellDelegate>(L, "l2c:Nirvana_ListView_RecycleCellDelegate"); }
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int EnhancedUI_EnhancedScroller_CellViewVisibilityChangedDelegate(IntPtr L) { return Create<EnhancedUI.EnhancedScroller.CellViewVisibilityChangedDelegate>(L, "l2c:EnhancedUI_EnhancedScroller_CellViewVisibilityChangedDelegate"); }
