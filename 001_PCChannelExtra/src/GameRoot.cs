@@ -92,6 +92,7 @@ public class GameRoot : MonoBehaviour, IFeature, IExecute
     {
         isStopped = false;
         luaState = new LuaState();
+        LuaBinder.Bind(luaState);
         string luaDir = GetSetting("lua_dir", Path.Combine(AppContext.BaseDirectory, "Lua"));
         luaState.AddSearchPath(luaDir);
         WxInputFieldKeyboard.Initialize();

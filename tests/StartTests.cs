@@ -1,0 +1,95 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+public class StartTests
+{
+    // Runs an entry script from a folder named in settings.txt under GameRoot in the frame loop;
+    // the script writes what it saw to out.txt (beside it) from its OnGameStop.
+    static string RunScript(string script, int maxFrames, out int frames)
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        File.WriteAllText(Path.Combine(dir, "main.lua"), "OUT = [[" + Path.Combine(dir, "out.txt") + "]]\n" + script);
+        string settings = Path.Combine(Application.streamingAssetsPath, "settings.txt");
+        File.WriteAllText(settings, "lua_dir=" + dir + "\npackage_version=7\n");
+        try
+        {
+            EngineLoop.Reset();
+            var root = new GameObject("GameRoot");
+            root.AddComponent<GameRoot>();
+            frames = EngineLoop.Run(maxFrames);
+            EngineLoop.Reset();
+            return File.Exists(Path.Combine(dir, "out.txt")) ? File.ReadAllText(Path.Combine(dir, "out.txt")) : null;
+        }
+        finally
+        {
+            File.Delete(settings);
+            Directory.Delete(dir, true);
+        }
+    }
+
+    [Fact]
+    public void GameRootBindsRunsEntryScriptEachFrameAndStopsOnQuit()
+    {
+        string output = RunScript(@"
+local seen, updates = {}, 0
+function Main()
+    seen[#seen + 1] = tostring(GameRoot.GetPackageVersion())
+    seen[#seen + 1] = tostring(UnityEngine.Transform ~= nil)
+    seen[#seen + 1] = tostring(Scheduler.AddFrameListener ~= nil)
+    seen[#seen + 1] = tostring(DG.Tweening.TweenCallback(function() end) ~= nil)
+end
+function Update(deltaTime)
+    updates = updates + 1
+    if updates == 10 then DeviceTool.Quit() end
+end
+function OnGameStop()
+    local f = io.open(OUT, 'w')
+    f:write(table.concat(seen, ' ') .. ' ' .. updates)
+    f:close()
+end", 100, out int frames);
+
+        Assert.Equal("7 true true true 10", output);
+        Assert.Equal(10, frames);
+        Assert.Null(GameRoot.Instance);
+    }
+
+    [Fact]
+    public void LuaSubscribesToFpsSamplerThroughItsWrap()
+    {
+        string output = RunScript(@"
+local fps = 0
+function Main()
+    local sampler = GameRoot.Instance:GetFPSSampler()
+    sampler.FPSEvent = sampler.FPSEvent + System.Action_int(function(n) fps = n end)
+end
+function OnGameStop()
+    local f = io.open(OUT, 'w')
+    f:write(tostring(fps))
+    f:close()
+end", 40, out int frames);
+
+        Assert.Equal(40, frames);
+        // The frame loop steps 1/30 s a frame, so one sample period gives 30.
+        Assert.Equal("30", output);
+    }
+
+    [Fact]
+    public void ScriptErrorsAreLoggedAndTheFrameLoopGoesOn()
+    {
+        string output = RunScript(@"
+local updates = 0
+function Main() error('broken start') end
+function Update() updates = updates + 1; if updates == 3 then error('broken frame') end end
+function OnGameStop()
+    local f = io.open(OUT, 'w')
+    f:write(tostring(updates))
+    f:close()
+end", 5, out int frames);
+
+        Assert.Equal(5, frames);
+        Assert.Equal("5", output);
+    }
+}
