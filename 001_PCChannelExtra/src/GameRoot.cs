@@ -64,7 +64,6 @@ public class GameRoot : MonoBehaviour, IFeature, IExecute
         WebGLDevice.Initialize();
         WebGLActors.Initialize();
         RGUIEngine.Initialize();
-        RGUIPools.Initialize();
         var splitWindow = GameObject.Find("GameRoot/UILayer/WebGLWasmSplitWindow");
         wasmSplitWindow.Initialize(splitWindow);
         profileWindow.Initialize(GameObject.Find("GameRoot/UILayer/ProfileWindow"));
@@ -149,7 +148,6 @@ public class GameRoot : MonoBehaviour, IFeature, IExecute
             OnGameStop();
             WebGLActors.Initialize();
             RGUIEngine.Initialize();
-            RGUIPools.Initialize();
             StartGame();
             return;
         }

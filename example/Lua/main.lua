@@ -3,6 +3,14 @@ local frames = 0
 
 function Main()
     print("package version: " .. GameRoot.GetPackageVersion())
+    -- A GameObject with a MoveableObject component, walked to (4, 0, 3) over the next frames.
+    local go = UnityEngine.GameObject.New("Mover")
+    local mover = go:AddComponent(MoveableObject)
+    mover:SetMoveCallback(System.Action_int(function(state)
+        local p = go.transform.position
+        print(string.format("mover arrived at (%.1f, %.1f, %.1f)", p.x, p.y, p.z))
+    end))
+    mover:MoveTo(4, 0, 3, 5)
     -- GetFPSSampler adds the FPSSampler component to the GameRoot object.
     local sampler = GameRoot.Instance:GetFPSSampler()
     sampler.FPSEvent = sampler.FPSEvent + System.Action_int(function(fps) print("fps: " .. fps) end)
