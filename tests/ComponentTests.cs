@@ -1,8 +1,12 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using ICODES.STUDIO.WWebView;
 using LuaInterface;
+using SrpEngine;
 using SrpEngine.WebGL;
 using UnityEngine;
+using UnityEngine.Rendering;
 using UnityEngine.UI;
 using Xunit;
 
@@ -385,5 +389,117 @@ end");
         dic[new String_Int_Key("hero", 2)] = "b";
         Assert.Equal("b", dic[new String_Int_Key("her" + "o", 2)]);
         Assert.False(dic.ContainsKey(new String_Int_Key("hero", 3)));
+    }
+
+    // Counts the blits of the last frame into a target.
+    class BlitsInto : IFeature, IExecute
+    {
+        public RenderTexture target;
+        public int count;
+        public void Execute(ProcessStep step, PipelineContext c)
+        {
+            if (step == ProcessStep.MonitorRenderEnd)
+                count = c.context.executedCommands.Count(x => x.name == "Blit" && (RenderTargetIdentifier)x.args[1] == target);
+        }
+        public void Execute(PassEvent passEvent, PipelineContext c) { }
+        public AttributeFlag GetAttributeFlag(PipelineContext c) => AttributeFlag.None;
+    }
+
+    [Fact]
+    public void UICameraSnapshotF4BlursTheUiCameraIntoItsTextureForOneFrame()
+    {
+        EngineLoop.Reset();
+        var root = new GameObject("GameRoot");
+        var background = Node("SnapShotBackground", Node("UILayer", root.transform)).gameObject.AddComponent<RawImage>();
+        var camera = Node("UICamera", root.transform).gameObject;
+        camera.tag = "UICamera";
+        camera.AddComponent<Camera>();
+        var snapshot = camera.AddComponent<UICameraSnapshotF4>();
+        var probe = new BlitsInto();
+        Features.Instance.AddFeature(probe, CameraTagFlag.UI, PassEvent.AfterRenderingOpaques);
+        try
+        {
+            EngineLoop.Step();
+            var image = new GameObject("blur").AddComponent<RawImage>();
+            snapshot.SnapShot(image);
+            probe.target = (RenderTexture)image.texture;
+            Assert.Same(image.texture, background.texture);
+            EngineLoop.Step();
+            Assert.Equal(1, probe.count);
+            EngineLoop.Step();
+            Assert.Equal(0, probe.count);
+        }
+        finally
+        {
+            Features.Instance.RemoveFeature(probe);
+            EngineLoop.Reset();
+        }
+    }
+
+    [Fact]
+    public void EmbedWebViewOpensFromLuaFollowsTheScreenAndClosesByItsButtonAndOnExit()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "webview-" + System.Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(Path.Combine(dir, "prefabs", "embedwebview"));
+        File.WriteAllText(Path.Combine(dir, "prefabs", "embedwebview", "EmbedWebViewOverlay.json"), @"{""name"": ""EmbedWebViewOverlay"",
+ ""components"": [{""type"": ""UnityEngine.RectTransform""}, {""type"": ""Nirvana.UINameTable"", ""binds"": [{""Name"": ""CloseBtn"", ""Widget"": {""$ref"": ""CloseBtn""}}]}],
+ ""children"": [{""name"": ""CloseBtn"", ""components"": [{""type"": ""UnityEngine.RectTransform""}, {""type"": ""UnityEngine.UI.Image""}, {""type"": ""UnityEngine.UI.Button""}]}]}");
+        File.WriteAllText(Path.Combine(dir, "main.lua"), @"
+allow = false
+function Main()
+    EmbedWebView.AddListener(function(url) seen = url end)
+    EmbedWebView.AddCloseListener(function() return allow end)
+    EmbedWebView.Open('http://127.0.0.1/pay', 0, 1000, 600, 0, 0, 0, false)
+end
+function Seen() return seen end");
+        string settings = Path.Combine(Application.streamingAssetsPath, "settings.txt");
+        File.WriteAllText(settings, "lua_dir=" + dir + "\n");
+        string resources = System.Environment.GetEnvironmentVariable("UNITY_RESOURCES_DIR");
+        System.Environment.SetEnvironmentVariable("UNITY_RESOURCES_DIR", dir);
+        try
+        {
+            EngineLoop.Reset();
+            var root = new GameObject("GameRoot");
+            var ui = Node("UILayer", root.transform);
+            root.AddComponent<GameRoot>();
+            EngineLoop.Step();
+            EngineLoop.Step();
+            var view = ui.Find("EmbedWebView").GetComponent<WWebView>();
+            Assert.Equal("http://127.0.0.1/pay", view.url);
+            Assert.Equal("http://127.0.0.1/pay", GameRoot.Instance.LuaState.GetFunction("Seen").Invoke<string>());
+            var btn = (RectTransform)ui.Find("EmbedWebViewOverlay(Clone)/CloseBtn");
+            Assert.False(btn.GetComponent<Image>().enabled);
+            // At 1280x720 the page is 937x562; the button sits past its corner, in 1334x768 units.
+            Assert.Equal(new Vector2(537, 89), btn.anchoredPosition);
+            Screen.SetResolution(667, 768, false);
+            EngineLoop.Step();
+            Assert.Equal(new Vector2(550, 69), btn.anchoredPosition);
+
+            // The close listener refuses first, then allows.
+            var click = btn.GetComponent<Button>().onClick;
+            click.Invoke();
+            EngineLoop.Step();
+            Assert.True(view != null);
+            GameRoot.Instance.LuaState.DoString("allow = true");
+            click.Invoke();
+            EngineLoop.Step();
+            Assert.True(view == null);
+            Assert.Equal(0, ui.childCount);
+
+            GameRoot.Instance.LuaState.DoString("EmbedWebView.Open('http://127.0.0.1/news', 0, 1000, 600, 0, 0, 0)");
+            view = ui.Find("EmbedWebView").GetComponent<WWebView>();
+            Assert.Equal("http://127.0.0.1/news", view.url);
+            GameRoot.Instance.GameRealExit();
+            EngineLoop.Step();
+            Assert.True(view == null);
+        }
+        finally
+        {
+            EngineLoop.Reset();
+            Screen.SetResolution(1280, 720, false);
+            System.Environment.SetEnvironmentVariable("UNITY_RESOURCES_DIR", resources);
+            File.Delete(settings);
+            Directory.Delete(dir, true);
+        }
     }
 }

@@ -163,6 +163,24 @@ public class RguiTests
     }
 
     [Fact]
+    public void DestroyedEntityLeftDirtyIsSkippedNextPass()
+    {
+        var errors = new List<string>();
+        Application.LogCallback log = (c, s, t) => { if (t == LogType.Exception) errors.Add(c); };
+        Application.logMessageReceived += log;
+        try
+        {
+            var n = Scene();
+            // OnDisable queues the node as dirty, then OnDestroy returns it to the pool
+            UnityEngine.Object.Destroy(n["c0"].gameObject);
+            EngineLoop.Step();
+            EngineLoop.Step();
+            Assert.Empty(errors);
+        }
+        finally { Application.logMessageReceived -= log; Stop(); }
+    }
+
+    [Fact]
     public void RectMaskClipsChildOutsideItAcrossFrames()
     {
         try

@@ -16,6 +16,7 @@ namespace Nirvana
 			public GameObject Widget;
 		}
 
+		[SerializeField]
 		private List<BindPair> binds = new List<BindPair>();
 		private Dictionary<string, GameObject> lookup;
 

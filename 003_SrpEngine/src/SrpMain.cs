@@ -1,3 +1,4 @@
+// Stand-in for the render pipeline that renders each camera: no drawing; it runs the features for each step and pass.
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using UnityEngine;

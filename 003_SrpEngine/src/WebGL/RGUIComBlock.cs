@@ -8,11 +8,12 @@ namespace SrpEngine.WebGL
     {
         public void Release()
         {
-            // Components go back to the pool by their recorded type. The block slots are not
-            // nulled, but every loop walks comTypes only, so stale slots are never reached.
+            // Components go back to the pool by their recorded type and their slots are emptied,
+            // since GetCom reads the slots directly.
             for (var i = 0; i < comTypes.Count; i++)
             {
                 RGUIPools.ReleaseCom(comTypes[i], block[(int) comTypes[i]]);
+                block[(int) comTypes[i]] = null;
             }
 
             comTypes.Clear();

@@ -25,7 +25,6 @@ namespace SrpEngine.WebGL
         public void Clear()
         {
             depth = 0;
-            activeState = RGUICore.ActiveState.None;
             parent = null;
             firstChild = null;
             lastChild = null;

@@ -12,8 +12,6 @@ namespace UnityEngine
         LinuxPlayer = 13, LinuxEditor = 16, WebGLPlayer = 17, PS4 = 25, XboxOne = 27, Switch = 32,
     }
 
-    public enum NetworkReachability { NotReachable = 0, ReachableViaCarrierDataNetwork = 1, ReachableViaLocalAreaNetwork = 2 }
-
     public enum LogType { Error = 0, Assert = 1, Warning = 2, Log = 3, Exception = 4 }
 
     public static class Application
@@ -34,18 +32,12 @@ namespace UnityEngine
         public static bool isFocused => true;
         public static RuntimePlatform platform => RuntimeInformation.IsOSPlatform(OSPlatform.Windows) ? RuntimePlatform.WindowsPlayer : RuntimeInformation.IsOSPlatform(OSPlatform.OSX) ? RuntimePlatform.OSXPlayer : RuntimePlatform.LinuxPlayer;
         public static string version => "1.0.0";
-        public static string unityVersion => "2021.3.0f1";
         public static string productName => "Game";
-        public static string companyName => "DefaultCompany";
         public static string identifier => "com.DefaultCompany.Game";
-        public static string dataPath => Under("Data");
         public static string streamingAssetsPath => Under("StreamingAssets");
         public static string persistentDataPath => Under("PersistentData");
-        public static string temporaryCachePath => Under("Temp");
         public static int targetFrameRate { get; set; } = -1;
         public static bool runInBackground { get; set; }
-        public static NetworkReachability internetReachability => NetworkReachability.ReachableViaLocalAreaNetwork;
-        public static SystemLanguage systemLanguage => SystemLanguage.ChineseSimplified;
 
         // The last URL the program asked to open; nothing is launched.
         internal static string s_LastOpenedURL;
@@ -63,25 +55,13 @@ namespace UnityEngine
         internal static void RaiseLowMemory() => lowMemory?.Invoke();
     }
 
-    public enum SystemLanguage { Chinese = 6, English = 10, Japanese = 22, Korean = 23, ChineseSimplified = 40, ChineseTraditional = 41, Unknown = 42 }
-
-    public struct Resolution
-    {
-        public int width, height;
-        public int refreshRate;
-        public override string ToString() => $"{width} x {height} @ {refreshRate}Hz";
-    }
-
     public static class Screen
     {
         static int s_Width = 1280, s_Height = 720;
         public static int width => s_Width;
         public static int height => s_Height;
-        public static float dpi => 96f;
         public static bool fullScreen { get; set; }
         public static Rect safeArea => new Rect(0, 0, s_Width, s_Height);
-        public static Resolution currentResolution => new Resolution { width = s_Width, height = s_Height, refreshRate = 60 };
-        public static int sleepTimeout { get; set; }
         public static void SetResolution(int width, int height, bool fullscreen) { s_Width = width; s_Height = height; fullScreen = fullscreen; }
     }
 
@@ -97,13 +77,7 @@ namespace UnityEngine
             }
         }
         public static string deviceModel => RuntimeInformation.OSArchitecture + " PC";
-        public static string deviceName => Environment.MachineName;
         public static string operatingSystem => RuntimeInformation.OSDescription;
-        public static int systemMemorySize => (int)(GC.GetGCMemoryInfo().TotalAvailableMemoryBytes / (1024 * 1024));
-        public static int processorCount => Environment.ProcessorCount;
-        public static string processorType => RuntimeInformation.ProcessArchitecture.ToString();
-        public static string graphicsDeviceName => "Null Device";
-        public static int graphicsMemorySize => 0;
     }
 
     // In memory only, as the stand-in keeps no files.
@@ -118,13 +92,11 @@ namespace UnityEngine
         public static string GetString(string key, string defaultValue = "") => s_Values.TryGetValue(key, out var v) && v is string s ? s : defaultValue;
         public static bool HasKey(string key) => s_Values.ContainsKey(key);
         public static void DeleteKey(string key) => s_Values.Remove(key);
-        public static void DeleteAll() => s_Values.Clear();
         public static void Save() { }
     }
 
     public static class Debug
     {
-        public static bool isDebugBuild => true;
 
         static void Write(LogType type, object message)
         {
@@ -140,7 +112,6 @@ namespace UnityEngine
         public static void LogFormat(Object context, string format, params object[] args) => Write(LogType.Log, string.Format(format, args));
         public static void LogWarning(object message) => Write(LogType.Warning, message);
         public static void LogWarning(object message, Object context) => Write(LogType.Warning, message);
-        public static void LogWarningFormat(string format, params object[] args) => Write(LogType.Warning, string.Format(format, args));
         public static void LogError(object message) => Write(LogType.Error, message);
         public static void LogError(object message, Object context) => Write(LogType.Error, message);
         public static void LogErrorFormat(string format, params object[] args) => Write(LogType.Error, string.Format(format, args));
@@ -149,9 +120,5 @@ namespace UnityEngine
         public static void LogException(Exception exception, Object context) => Write(LogType.Exception, exception);
         public static void Assert(bool condition) { if (!condition) Write(LogType.Assert, "Assertion failed"); }
         public static void Assert(bool condition, object message) { if (!condition) Write(LogType.Assert, message); }
-        public static void DrawLine(Vector3 start, Vector3 end) { }
-        public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration = 0f) { }
-        public static void DrawRay(Vector3 start, Vector3 dir) { }
-        public static void DrawRay(Vector3 start, Vector3 dir, Color color, float duration = 0f) { }
     }
 }

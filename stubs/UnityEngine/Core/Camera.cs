@@ -9,18 +9,13 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         public delegate void CameraCallback(Camera cam);
-        public static CameraCallback onPreCull, onPreRender, onPostRender;
-
         public float depth { get; set; }
-        public int cullingMask { get; set; } = -1;
         public float fieldOfView { get; set; } = 60f;
         public bool orthographic { get; set; }
         public float orthographicSize { get; set; } = 5f;
         public float nearClipPlane { get; set; } = 0.3f;
         public int targetDisplay { get; set; }
         public float farClipPlane { get; set; } = 1000f;
-        public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
-        public Color backgroundColor { get; set; } = new Color(0.19f, 0.3f, 0.47f, 0f);
         public Rect rect { get; set; } = new Rect(0, 0, 1, 1);
         public RenderTexture targetTexture { get; set; }
 
@@ -53,7 +48,6 @@ namespace UnityEngine
                 return l.ToArray();
             }
         }
-        public static int allCamerasCount => allCameras.Length;
 
         // View space of the camera (x right, y up, z forward), scale ignored.
         Vector3 ToView(Vector3 world) => Quaternion.Inverse(transform.rotation) * (world - transform.position);
@@ -77,7 +71,6 @@ namespace UnityEngine
         public Vector3 ViewportToScreenPoint(Vector3 p) { var r = pixelRect; return new Vector3(r.x + p.x * r.width, r.y + p.y * r.height, p.z); }
         public Vector3 ScreenToViewportPoint(Vector3 p) { var r = pixelRect; return new Vector3((p.x - r.x) / r.width, (p.y - r.y) / r.height, p.z); }
         public Vector3 WorldToScreenPoint(Vector3 position) => ViewportToScreenPoint(WorldToViewportPoint(position));
-        public Vector3 ScreenToWorldPoint(Vector3 position) => ViewportToWorldPoint(ScreenToViewportPoint(position));
         public Ray ViewportPointToRay(Vector3 p)
         {
             var near = ViewportToWorldPoint(new Vector3(p.x, p.y, nearClipPlane));

@@ -247,23 +247,13 @@ namespace UnityEngine
         static readonly Stopwatch s_Clock = Stopwatch.StartNew();
         static float s_Time, s_UnscaledTime, s_Delta = DefaultStep, s_UnscaledDelta = DefaultStep;
         static int s_Frame;
-        internal static float s_LevelLoadTime;
 
         public static float time => s_Time;
-        public static double timeAsDouble => s_Time;
         public static float deltaTime => s_Delta;
-        public static float unscaledTime => s_UnscaledTime;
         public static float unscaledDeltaTime => s_UnscaledDelta;
-        public static float smoothDeltaTime => s_Delta;
-        public static float fixedTime => s_Time;
-        public static float fixedUnscaledTime => s_UnscaledTime;
-        public static float fixedDeltaTime { get; set; } = 0.02f;
-        public static float maximumDeltaTime { get; set; } = 1f / 3f;
         public static float timeScale { get; set; } = 1f;
         public static int frameCount => s_Frame;
-        public static float timeSinceLevelLoad => s_Time - s_LevelLoadTime;
         public static float realtimeSinceStartup => (float)s_Clock.Elapsed.TotalSeconds;
-        public static double realtimeSinceStartupAsDouble => s_Clock.Elapsed.TotalSeconds;
 
         // Each Step is one frame of a fixed length: 1/targetFrameRate, or 1/30 s by default.
         internal static void Advance()
@@ -277,7 +267,7 @@ namespace UnityEngine
 
         internal static void Reset()
         {
-            s_Time = s_UnscaledTime = s_LevelLoadTime = 0f;
+            s_Time = s_UnscaledTime = 0f;
             s_Delta = s_UnscaledDelta = DefaultStep;
             s_Frame = 0;
             timeScale = 1f;

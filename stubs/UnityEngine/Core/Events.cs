@@ -14,9 +14,7 @@ namespace UnityEngine.Events
     {
         internal readonly List<Delegate> m_Calls = new List<Delegate>();
         public void RemoveAllListeners() => m_Calls.Clear();
-        public int GetPersistentEventCount() => 0;
         protected void Add(Delegate d) { if (d != null) m_Calls.Add(d); }
-        protected void Remove(Delegate d) { int i = m_Calls.LastIndexOf(d); if (i >= 0) m_Calls.RemoveAt(i); }
         protected Delegate[] Calls => m_Calls.ToArray();
     }
 
@@ -24,7 +22,6 @@ namespace UnityEngine.Events
     public class UnityEvent : UnityEventBase
     {
         public void AddListener(UnityAction call) => Add(call);
-        public void RemoveListener(UnityAction call) => Remove(call);
         public void Invoke() { foreach (UnityAction c in Calls) c(); }
     }
 
@@ -32,7 +29,6 @@ namespace UnityEngine.Events
     public class UnityEvent<T0> : UnityEventBase
     {
         public void AddListener(UnityAction<T0> call) => Add(call);
-        public void RemoveListener(UnityAction<T0> call) => Remove(call);
         public void Invoke(T0 arg0) { foreach (UnityAction<T0> c in Calls) c(arg0); }
     }
 
@@ -40,7 +36,6 @@ namespace UnityEngine.Events
     public class UnityEvent<T0, T1> : UnityEventBase
     {
         public void AddListener(UnityAction<T0, T1> call) => Add(call);
-        public void RemoveListener(UnityAction<T0, T1> call) => Remove(call);
         public void Invoke(T0 arg0, T1 arg1) { foreach (UnityAction<T0, T1> c in Calls) c(arg0, arg1); }
     }
 
@@ -48,7 +43,6 @@ namespace UnityEngine.Events
     public class UnityEvent<T0, T1, T2> : UnityEventBase
     {
         public void AddListener(UnityAction<T0, T1, T2> call) => Add(call);
-        public void RemoveListener(UnityAction<T0, T1, T2> call) => Remove(call);
         public void Invoke(T0 arg0, T1 arg1, T2 arg2) { foreach (UnityAction<T0, T1, T2> c in Calls) c(arg0, arg1, arg2); }
     }
 
@@ -56,7 +50,6 @@ namespace UnityEngine.Events
     public class UnityEvent<T0, T1, T2, T3> : UnityEventBase
     {
         public void AddListener(UnityAction<T0, T1, T2, T3> call) => Add(call);
-        public void RemoveListener(UnityAction<T0, T1, T2, T3> call) => Remove(call);
         public void Invoke(T0 arg0, T1 arg1, T2 arg2, T3 arg3) { foreach (UnityAction<T0, T1, T2, T3> c in Calls) c(arg0, arg1, arg2, arg3); }
     }
 }

@@ -160,14 +160,6 @@ namespace UnityEngine
             return copy;
         }
 
-        public static T FindObjectOfType<T>() where T : Object => (T)FindObjectOfType(typeof(T), false);
-        public static T FindObjectOfType<T>(bool includeInactive) where T : Object => (T)FindObjectOfType(typeof(T), includeInactive);
-        public static Object FindObjectOfType(Type type) => FindObjectOfType(type, false);
-        public static Object FindObjectOfType(Type type, bool includeInactive)
-        {
-            var all = FindObjectsOfType(type, includeInactive);
-            return all.Length > 0 ? all[0] : null;
-        }
         public static T[] FindObjectsOfType<T>() where T : Object => FindObjectsOfType<T>(false);
         public static T[] FindObjectsOfType<T>(bool includeInactive) where T : Object
         {
@@ -220,7 +212,6 @@ namespace UnityEngine
         public Transform transform => m_Transform;
         public bool activeSelf => m_ActiveSelf;
         public bool activeInHierarchy => m_ActiveSelf && !m_Destroyed && !m_Asset && (m_Transform.parent == null || m_Transform.parent.gameObject.activeInHierarchy);
-        public bool isStatic { get; set; }
         public string tag { get => m_Tag; set => m_Tag = value; }
         public int layer { get => m_Layer; set => m_Layer = value; }
         public bool CompareTag(string tag) => m_Tag == tag;
@@ -370,13 +361,11 @@ namespace UnityEngine
             return null;
         }
 
-        public static GameObject FindWithTag(string tag) => FindGameObjectWithTag(tag);
         public static GameObject FindGameObjectWithTag(string tag)
         {
             foreach (var go in s_All.ToArray()) if (!go.m_Destroyed && go.m_Tag == tag && go.activeInHierarchy) return go;
             return null;
         }
-        public static GameObject[] FindGameObjectsWithTag(string tag) => s_All.FindAll(go => !go.m_Destroyed && go.m_Tag == tag && go.activeInHierarchy).ToArray();
 
         internal override void DestroyNow()
         {
@@ -467,7 +456,6 @@ namespace UnityEngine
     {
         internal bool m_Awoken, m_EnableSent, m_Started, m_DestroySent;
 
-        public bool useGUILayout { get; set; } = true;
         public static void print(object message) => Debug.Log(message);
 
         internal void Activate()
@@ -510,9 +498,6 @@ namespace UnityEngine
             if (c != null) c.m_MethodName = methodName;
             return c;
         }
-        public void StopCoroutine(Coroutine routine) { if (routine != null) routine.Stop(); }
-        public void StopCoroutine(IEnumerator routine) => EngineLoop.StopCoroutines(this, c => c.m_Routine == routine);
-        public void StopCoroutine(string methodName) => EngineLoop.StopCoroutines(this, c => c.m_MethodName == methodName);
         public void StopAllCoroutines() => EngineLoop.StopCoroutines(this, c => true);
     }
 

@@ -140,16 +140,8 @@ namespace UnityEngine
             return AngleAxis(ang, axis);
         }
 
-        public void ToAngleAxis(out float angle, out Vector3 axis)
-        {
-            var q = Normalize(this);
-            angle = 2f * (float)Math.Acos(Mathf.Clamp(q.w, -1f, 1f)) * Mathf.Rad2Deg;
-            float s = (float)Math.Sqrt(1f - q.w * q.w);
-            axis = s < 1e-6f ? Vector3.right : new Vector3(q.x / s, q.y / s, q.z / s);
-        }
 
         public void Set(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
-        public void SetLookRotation(Vector3 view, Vector3 up) { this = LookRotation(view, up); }
         public bool Equals(Quaternion o) => x == o.x && y == o.y && z == o.z && w == o.w;
         public override bool Equals(object o) => o is Quaternion q && Equals(q);
         public override int GetHashCode() => HashCode.Combine(x, y, z, w);
@@ -202,8 +194,6 @@ namespace UnityEngine
 
         public Vector4 GetColumn(int c) => new Vector4(this[0, c], this[1, c], this[2, c], this[3, c]);
         public Vector4 GetRow(int r) => new Vector4(this[r, 0], this[r, 1], this[r, 2], this[r, 3]);
-        public void SetColumn(int c, Vector4 v) { this[0, c] = v.x; this[1, c] = v.y; this[2, c] = v.z; this[3, c] = v.w; }
-        public void SetRow(int r, Vector4 v) { this[r, 0] = v.x; this[r, 1] = v.y; this[r, 2] = v.z; this[r, 3] = v.w; }
 
         public static Matrix4x4 operator *(Matrix4x4 a, Matrix4x4 b)
         {
@@ -240,7 +230,6 @@ namespace UnityEngine
             m10 * v.x + m11 * v.y + m12 * v.z,
             m20 * v.x + m21 * v.y + m22 * v.z);
 
-        public static Matrix4x4 Translate(Vector3 t) { var m = identity; m.m03 = t.x; m.m13 = t.y; m.m23 = t.z; return m; }
         public static Matrix4x4 Scale(Vector3 s) => new Matrix4x4 { m00 = s.x, m11 = s.y, m22 = s.z, m33 = 1 };
 
         public static Matrix4x4 Rotate(Quaternion q)
@@ -265,20 +254,8 @@ namespace UnityEngine
             return m;
         }
 
-        public void SetTRS(Vector3 pos, Quaternion q, Vector3 s) { this = TRS(pos, q, s); }
 
-        public static Matrix4x4 Perspective(float fov, float aspect, float near, float far)
-        {
-            float f = 1f / (float)Math.Tan(fov * Mathf.Deg2Rad * 0.5f);
-            return new Matrix4x4 { m00 = f / aspect, m11 = f, m22 = -(far + near) / (far - near), m23 = -2f * far * near / (far - near), m32 = -1f };
-        }
 
-        public static Matrix4x4 Ortho(float left, float right, float bottom, float top, float near, float far) => new Matrix4x4
-        {
-            m00 = 2f / (right - left), m03 = -(right + left) / (right - left),
-            m11 = 2f / (top - bottom), m13 = -(top + bottom) / (top - bottom),
-            m22 = -2f / (far - near), m23 = -(far + near) / (far - near), m33 = 1f
-        };
 
         public Vector3 lossyScale => new Vector3(GetColumn(0).magnitude, GetColumn(1).magnitude, GetColumn(2).magnitude);
         public Quaternion rotation
@@ -289,17 +266,7 @@ namespace UnityEngine
                 return Quaternion.FromBasis((Vector3)GetColumn(0) / s.x, (Vector3)GetColumn(1) / s.y, (Vector3)GetColumn(2) / s.z);
             }
         }
-        public bool isIdentity => this == identity;
-        public Matrix4x4 transpose => Transpose(this);
         public Matrix4x4 inverse => Inverse(this);
-        public float determinant
-        {
-            get
-            {
-                Invert(this, out float det);
-                return det;
-            }
-        }
 
         public static Matrix4x4 Transpose(Matrix4x4 m)
         {

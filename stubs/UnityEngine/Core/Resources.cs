@@ -53,7 +53,6 @@ namespace UnityEngine
             return null;
         }
 
-        public static void UnloadAsset(Object assetToUnload) { }
     }
 
     // Maps JSON onto serialized fields; {"$ref": "child/path"} names an object of a prefab by its path.

@@ -21,7 +21,6 @@ namespace UnityEngine
         public Vector3 localPosition { get => m_LocalPosition; set { m_LocalPosition = value; hasChanged = true; } }
         public Quaternion localRotation { get => m_LocalRotation; set { m_LocalRotation = value.normalized; hasChanged = true; } }
         public Vector3 localScale { get => m_LocalScale; set { m_LocalScale = value; hasChanged = true; } }
-        public Vector3 localEulerAngles { get => m_LocalRotation.eulerAngles; set => localRotation = Quaternion.Euler(value); }
 
         public Vector3 position
         {
@@ -56,18 +55,8 @@ namespace UnityEngine
         public Vector3 InverseTransformPoint(float x, float y, float z) => InverseTransformPoint(new Vector3(x, y, z));
         public Vector3 TransformDirection(Vector3 d) => rotation * d;
         public Vector3 TransformDirection(float x, float y, float z) => TransformDirection(new Vector3(x, y, z));
-        public Vector3 InverseTransformDirection(Vector3 d) => Quaternion.Inverse(rotation) * d;
-        public Vector3 TransformVector(Vector3 v) => localToWorldMatrix.MultiplyVector(v);
-        public Vector3 InverseTransformVector(Vector3 v) => worldToLocalMatrix.MultiplyVector(v);
 
-        public void SetPositionAndRotation(Vector3 position, Quaternion rotation) { this.position = position; this.rotation = rotation; }
-        public void SetLocalPositionAndRotation(Vector3 position, Quaternion rotation) { localPosition = position; localRotation = rotation; }
 
-        public void Translate(Vector3 translation) => Translate(translation, Space.Self);
-        public void Translate(Vector3 translation, Space relativeTo) { position += relativeTo == Space.World ? translation : TransformDirection(translation); }
-        public void Translate(float x, float y, float z) => Translate(new Vector3(x, y, z), Space.Self);
-        public void Translate(float x, float y, float z, Space relativeTo) => Translate(new Vector3(x, y, z), relativeTo);
-        public void Translate(Vector3 translation, Transform relativeTo) { position += relativeTo != null ? relativeTo.TransformDirection(translation) : translation; }
 
         public void Rotate(Vector3 eulers) => Rotate(eulers, Space.Self);
         public void Rotate(Vector3 eulers, Space relativeTo)
@@ -83,12 +72,6 @@ namespace UnityEngine
         {
             if (relativeTo == Space.Self) localRotation = m_LocalRotation * Quaternion.AngleAxis(angle, axis);
             else rotation = Quaternion.AngleAxis(angle, axis) * rotation;
-        }
-        public void RotateAround(Vector3 point, Vector3 axis, float angle)
-        {
-            var q = Quaternion.AngleAxis(angle, axis);
-            position = point + q * (position - point);
-            rotation = q * rotation;
         }
 
         public void LookAt(Transform target) => LookAt(target.position, Vector3.up);
@@ -158,8 +141,6 @@ namespace UnityEngine
             old.m_Parent = null;
         }
 
-        public void DetachChildren() { foreach (var ch in m_Children.ToArray()) ch.SetParent(null, true); }
-        public bool IsChildOf(Transform p) { for (var t = this; t != null; t = t.m_Parent) if (t == p) return true; return false; }
 
         public Transform Find(string n)
         {
@@ -197,8 +178,6 @@ namespace UnityEngine
             list.Remove(this);
             list.Insert(Math.Max(0, Math.Min(index, list.Count)), this);
         }
-        public void SetAsFirstSibling() => SetSiblingIndex(0);
-        public void SetAsLastSibling() => SetSiblingIndex(int.MaxValue);
 
         public IEnumerator GetEnumerator() => m_Children.ToArray().GetEnumerator();
     }
@@ -225,11 +204,6 @@ namespace UnityEngine
         {
             get { var r = AnchorReference(); return new Vector2(m_LocalPosition.x - r.x, m_LocalPosition.y - r.y); }
             set { var r = AnchorReference(); localPosition = new Vector3(r.x + value.x, r.y + value.y, m_LocalPosition.z); }
-        }
-        public Vector3 anchoredPosition3D
-        {
-            get { var a = anchoredPosition; return new Vector3(a.x, a.y, m_LocalPosition.z); }
-            set { anchoredPosition = value; m_LocalPosition.z = value.z; }
         }
         public Vector2 anchorMin { get => m_AnchorMin; set => KeepPosition(() => m_AnchorMin = value); }
         public Vector2 anchorMax { get => m_AnchorMax; set => KeepPosition(() => m_AnchorMax = value); }
@@ -265,28 +239,7 @@ namespace UnityEngine
 
         void Changed() => SendTree(this, "OnRectTransformDimensionsChange");
 
-        public void SetSizeWithCurrentAnchors(Axis axis, float size)
-        {
-            int i = (int)axis;
-            var s = m_SizeDelta;
-            s[i] = size - (m_AnchorMax[i] - m_AnchorMin[i]) * ParentSize[i];
-            sizeDelta = s;
-        }
 
-        public void SetInsetAndSizeFromParentEdge(Edge edge, float inset, float size)
-        {
-            int i = edge == Edge.Top || edge == Edge.Bottom ? 1 : 0;
-            bool end = edge == Edge.Top || edge == Edge.Right;
-            Vector2 amin = m_AnchorMin, amax = m_AnchorMax, s = m_SizeDelta;
-            amin[i] = amax[i] = end ? 1 : 0;
-            m_AnchorMin = amin; m_AnchorMax = amax;
-            s[i] = size;
-            m_SizeDelta = s;
-            var a = anchoredPosition;
-            a[i] = end ? -inset - size * (1 - m_Pivot[i]) : inset + size * m_Pivot[i];
-            anchoredPosition = a;
-            Changed();
-        }
 
         public void GetLocalCorners(Vector3[] corners)
         {
@@ -304,7 +257,6 @@ namespace UnityEngine
             for (int i = 0; i < 4; i++) corners[i] = m.MultiplyPoint3x4(corners[i]);
         }
 
-        public void ForceUpdateRectTransforms() => reapplyDrivenProperties?.Invoke(this);
 
         internal override void CopyLocal(Transform src)
         {
