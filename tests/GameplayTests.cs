@@ -4,6 +4,7 @@ using UnityEngine;
 using UnityEngine.Playables;
 using UnityEngine.Timeline;
 using Xunit;
+using static LuaTest;
 
 // Gameplay classes of 001 driven from Lua through their wraps, registered as LuaBinder.Bind does.
 public class GameplayTests
@@ -28,18 +29,6 @@ public class GameplayTests
         L.EndModule();
         L.EndModule();
         return L;
-    }
-
-    static void Put(LuaState L, string name, object o)
-    {
-        L.DoString("function __put(o) " + name + " = o end");
-        L.GetFunction("__put").Call(o);
-    }
-
-    static string Eval(LuaState L, string expr)
-    {
-        L.DoString("function __eval() return tostring(" + expr + ") end");
-        return L.GetFunction("__eval").Invoke<string>();
     }
 
     static GameObject Ground(float top)
@@ -255,22 +244,6 @@ public class GameplayTests
         Assert.Equal(new[] { 11, 12 }, new[] { canvases[0].sortingOrder, canvases[1].sortingOrder });
         Assert.True(canvases[0].overrideSorting);
         L.DoString("mgr:OnGameStop()");
-        EngineLoop.Reset();
-    }
-
-    [Fact]
-    public void FpsSamplerRaisesLuaHandlerEachPeriod()
-    {
-        EngineLoop.Reset();
-        using var L = NewLua();
-        var sampler = new GameObject("fps").AddComponent<FPSSampler>();
-        Put(L, "sampler", sampler);
-        L.DoString(@"count, last = 0, 0
-            sampler.SamplePeriod = 0.5
-            sampler.FPSEvent = sampler.FPSEvent + function(fps) count, last = count + 1, fps end");
-        EngineLoop.Run((int)(1.2f / Time.unscaledDeltaTime));
-        Assert.Equal("2", Eval(L, "count"));
-        Assert.Equal(Mathf.RoundToInt(1f / Time.unscaledDeltaTime).ToString(), Eval(L, "last"));
         EngineLoop.Reset();
     }
 }

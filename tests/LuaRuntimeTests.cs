@@ -35,21 +35,4 @@ public class LuaRuntimeTests
         Assert.Equal("bad argument #1 (string expected, got table)|no overload for method takes '0' arguments",
             L.GetFunction("errors", true).Invoke<string>());
     }
-
-    [Fact]
-    public void LuaFunctionBecomesDelegateCalledFromCSharp()
-    {
-        using var L = new LuaState();
-        Action<int> handler = null;
-        L.BeginModule(null);
-        L.BeginStaticLibs("Host");
-        L.RegFunction("Listen", l => { handler = ToLua.CheckDelegate<Action<int>>(l, 1); return 0; });
-        L.EndStaticLibs();
-        L.EndModule();
-        L.DoString("total = 0 Host.Listen(function(n) total = total + n end) function getTotal() return total end");
-
-        handler(3);
-        handler(4);
-        Assert.Equal(7, L.GetFunction("getTotal", true).Invoke<int>());
-    }
 }

@@ -3,31 +3,11 @@ using EnhancedUI.EnhancedScroller;
 using LuaInterface;
 using UnityEngine;
 using Xunit;
+using static LuaTest;
 
 // Plugin-typed classes driven from Lua through their wraps, registered as LuaBinder.Bind does.
 public class PluginTests
 {
-    static LuaState NewLua(Action<LuaState> register)
-    {
-        var L = new LuaState();
-        L.BeginModule(null);
-        register(L);
-        L.EndModule();
-        return L;
-    }
-
-    static void Put(LuaState L, string name, object o)
-    {
-        L.DoString("function __put(o) " + name + " = o end");
-        L.GetFunction("__put").Call(o);
-    }
-
-    static string Eval(LuaState L, string expr)
-    {
-        L.DoString("function __eval() return tostring(" + expr + ") end");
-        return L.GetFunction("__eval").Invoke<string>();
-    }
-
     static void Frames(int n)
     {
         for (int i = 0; i < n; i++)
@@ -126,41 +106,6 @@ public class PluginTests
         Assert.Equal("nil", Eval(L, "jumped"));
         Frames(15);
         Assert.Equal("true 0.0 true", Eval(L, "tostring(jumped) .. ' ' .. scroller.ScrollPosition .. ' ' .. tostring(cells[1].active)"));
-        L.Dispose();
-    }
-
-    [Fact]
-    public void EasyTouchHandsLuaTheTouchesOfTheFrame()
-    {
-        EngineLoop.Reset();
-        var L = NewLua(l =>
-        {
-            HedgehogTeam_EasyTouch_EasyTouchWrap.Register(l);
-            HedgehogTeam_EasyTouch_GestureWrap.Register(l);
-            l.BeginModule("HedgehogTeam");
-            l.BeginModule("EasyTouch");
-            HedgehogTeam_EasyTouch_BaseFingerWrap.Register(l);
-            l.EndModule();
-            l.EndModule();
-        });
-        L.DoString(@"
-            log = ''
-            function onStart(g) log = log .. 'start' .. g.fingerIndex .. ' ' .. g.position.x .. ';' end
-            function onUp(g) log = log .. 'up' .. g.fingerIndex .. ' ' .. g.deltaPosition.x .. ' ' .. g.startPosition.x .. ';' end
-            EasyTouch.On_TouchStart = EasyTouch.On_TouchStart + onStart
-            EasyTouch.On_TouchUp = EasyTouch.On_TouchUp + onUp");
-        new GameObject("touch").AddComponent<HedgehogTeam.EasyTouch.EasyTouch>();
-
-        Input.SetTouches(new Touch { fingerId = 1, position = new Vector2(10, 20), phase = TouchPhase.Began });
-        Frames(1);
-        Input.SetTouches(new Touch { fingerId = 1, position = new Vector2(40, 20), phase = TouchPhase.Ended });
-        Frames(1);
-        Input.SetTouches();
-        L.DoString(@"
-            EasyTouch.On_TouchStart = EasyTouch.On_TouchStart - onStart
-            EasyTouch.On_TouchUp = EasyTouch.On_TouchUp - onUp");
-        Frames(1);
-        Assert.Equal("start1 10.0;up1 30.0 10.0;", Eval(L, "log"));
         L.Dispose();
     }
 

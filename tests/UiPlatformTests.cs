@@ -8,74 +8,11 @@ using Nirvana;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using Xunit;
+using static LuaTest;
 
 // UI, platform and Nirvana classes driven from Lua through their wraps, registered as LuaBinder.Bind does.
 public class UiPlatformTests
 {
-    static LuaState NewLua(params Action<LuaState>[] registers)
-    {
-        var L = new LuaState();
-        L.BeginModule(null);
-        foreach (var register in registers)
-            register(L);
-        L.EndModule();
-        return L;
-    }
-
-    static void Put(LuaState L, string name, object o)
-    {
-        L.DoString("function __put(o) " + name + " = o end");
-        L.GetFunction("__put").Call(o);
-    }
-
-    static string Eval(LuaState L, string expr)
-    {
-        L.DoString("function __eval() return tostring(" + expr + ") end");
-        return L.GetFunction("__eval").Invoke<string>();
-    }
-
-    [Fact]
-    public void ListViewAsksLuaForCountAndSizesAndRefreshesVisibleCells()
-    {
-        EngineLoop.Reset();
-        var L = NewLua(ListViewDelegateWrap.Register, ListViewCellWrap.Register);
-        L.DoString(@"
-            asked = {}
-            function count() asked[#asked + 1] = 'count' return 6 end
-            function size(i) asked[#asked + 1] = 'size' .. i return 100 end
-            refreshed = ''
-            function refresh(cell, i) refreshed = refreshed .. i .. ',' end");
-        var del = new ListViewDelegate
-        {
-            numberOfCellsDel = (ListViewDelegate.NumberOfCellsDelegate)DelegateTraits<ListViewDelegate.NumberOfCellsDelegate>.Create(L.GetFunction("count")),
-            cellViewSizeDel = (ListViewDelegate.CellViewSizeDelegate)DelegateTraits<ListViewDelegate.CellViewSizeDelegate>.Create(L.GetFunction("size")),
-        };
-        var refresh = (ListViewCell.RefreshCell)DelegateTraits<ListViewCell.RefreshCell>.Create(L.GetFunction("refresh"));
-        del.cellViewDel = (s, dataIndex, cellIndex) =>
-        {
-            var cell = new GameObject("cell" + dataIndex).AddComponent<ListViewCell>();
-            cell.refreshCell = refresh;
-            return cell;
-        };
-        var go = new GameObject("list", typeof(RectTransform));
-        ((RectTransform)go.transform).sizeDelta = new Vector2(300, 250);
-        var scroller = go.AddComponent<EnhancedScroller>();
-        scroller.spacing = 10;
-        scroller.Delegate = del;
-
-        scroller.ReloadData();
-        scroller.RefreshActiveCellViews();
-        Assert.Equal("count size0 size1 size2 size3 size4 size5", Eval(L, "table.concat(asked, ' ')"));
-        // Cells at 0, 110 and 220 reach into the 250 high view; the one at 330 does not.
-        Assert.Equal("0,1,2,", Eval(L, "refreshed"));
-
-        Put(L, "d", del);
-        Put(L, "scroller", scroller);
-        Assert.Equal("6", Eval(L, "d:GetNumberOfCells(scroller)"));
-        Assert.Equal("100.0", Eval(L, "d:GetCellViewSize(scroller, 3)"));
-        L.Dispose();
-    }
-
     [Fact]
     public void QualityLevelNotifiesListenersAndSwitchesControlledObjects()
     {

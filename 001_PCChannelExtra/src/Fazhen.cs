@@ -32,7 +32,7 @@ public sealed class Fazhen : MonoBehaviour
     public void SetSize(Vector2 size)
     {
         // A zero size on either side would give a zero or infinite scale, so the call is ignored.
-        if (size.Equals(Vector2.zero) || originalSize.Equals(Vector2.zero))
+        if (size.Equals(Vector2.zero) || originalSize.Equals(Vector3.zero))
             return;
 
         Vector3 scale = transform.localScale;

@@ -140,7 +140,6 @@ namespace UnityEngine
             return AngleAxis(ang, axis);
         }
 
-
         public void Set(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
         public bool Equals(Quaternion o) => x == o.x && y == o.y && z == o.z && w == o.w;
         public override bool Equals(object o) => o is Quaternion q && Equals(q);
@@ -253,9 +252,6 @@ namespace UnityEngine
             m.m03 = pos.x; m.m13 = pos.y; m.m23 = pos.z;
             return m;
         }
-
-
-
 
         public Vector3 lossyScale => new Vector3(GetColumn(0).magnitude, GetColumn(1).magnitude, GetColumn(2).magnitude);
         public Quaternion rotation

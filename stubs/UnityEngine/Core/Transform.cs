@@ -56,8 +56,6 @@ namespace UnityEngine
         public Vector3 TransformDirection(Vector3 d) => rotation * d;
         public Vector3 TransformDirection(float x, float y, float z) => TransformDirection(new Vector3(x, y, z));
 
-
-
         public void Rotate(Vector3 eulers) => Rotate(eulers, Space.Self);
         public void Rotate(Vector3 eulers, Space relativeTo)
         {
@@ -140,7 +138,6 @@ namespace UnityEngine
             old.m_Children.Clear();
             old.m_Parent = null;
         }
-
 
         public Transform Find(string n)
         {
@@ -239,8 +236,6 @@ namespace UnityEngine
 
         void Changed() => SendTree(this, "OnRectTransformDimensionsChange");
 
-
-
         public void GetLocalCorners(Vector3[] corners)
         {
             var r = rect;
@@ -256,7 +251,6 @@ namespace UnityEngine
             var m = localToWorldMatrix;
             for (int i = 0; i < 4; i++) corners[i] = m.MultiplyPoint3x4(corners[i]);
         }
-
 
         internal override void CopyLocal(Transform src)
         {
