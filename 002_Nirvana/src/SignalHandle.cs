@@ -3,23 +3,12 @@ using System;
 namespace Nirvana
 {
 	/// <summary>
-	/// Subscription token: Dispose runs the unsubscribe action once.
+	/// Subscription token bound to Lua; nothing here hands one out, so Dispose has nothing to undo.
 	/// </summary>
 	public class SignalHandle : IDisposable
 	{
-		private Action unsubscribe;
-
-		public SignalHandle(Action unsubscribe)
-		{
-			this.unsubscribe = unsubscribe;
-		}
-
 		public void Dispose()
 		{
-			Action action = unsubscribe;
-			unsubscribe = null;
-			if (action != null)
-				action();
 		}
 	}
 }

@@ -1,5 +1,4 @@
-// Stand-in for the WeChat mini-game SDK's inner audio context: holds what is set on it and
-// whether it plays; the host's end notice is raised through NotifyEnded.
+// Stand-in for the WeChat mini-game SDK's inner audio context: holds what is set on it and whether it plays.
 using System;
 
 namespace WeChatWASM
@@ -17,8 +16,6 @@ namespace WeChatWASM
 
         public void Play() { isPlaying = true; }
 
-        public void Pause() { isPlaying = false; }
-
         public void Stop() { isPlaying = false; }
 
         public void Destroy()
@@ -29,15 +26,5 @@ namespace WeChatWASM
         }
 
         public void OnEnded(Action callback) { onEnded += callback; }
-
-        /// <summary>
-        /// The host's notice that the sound reached its end.
-        /// </summary>
-        public void NotifyEnded()
-        {
-            isPlaying = false;
-            if (onEnded != null)
-                onEnded();
-        }
     }
 }

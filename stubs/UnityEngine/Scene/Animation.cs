@@ -11,11 +11,9 @@ namespace UnityEngine
         internal int m_FullPath;
         internal float m_Length;
         internal float m_Speed;
-        internal float m_NormalizedTime;
         public int fullPathHash => m_FullPath;
         public float length => m_Length;
         public float speed => m_Speed;
-        public float normalizedTime => m_NormalizedTime;
     }
 
     public class AnimationClip : Motion
@@ -34,7 +32,6 @@ namespace UnityEngine
         public void Play(int stateNameHash, int layer, float normalizedTime)
         {
             current.m_FullPath = stateNameHash;
-            current.m_NormalizedTime = normalizedTime;
         }
 
         public void Play(string stateName, int layer = -1, float normalizedTime = 0f)

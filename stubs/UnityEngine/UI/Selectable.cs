@@ -7,8 +7,6 @@ namespace UnityEngine.UI
     {
         public enum Transition { None, ColorTint, SpriteSwap, Animation }
 
-        public bool interactable { get; set; } = true;
-
         bool isPointerDown;
         public virtual void OnPointerDown(PointerEventData eventData) => isPointerDown = true;
         public virtual void OnPointerUp(PointerEventData eventData) => isPointerDown = false;
