@@ -1,5 +1,8 @@
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using LuaInterface;
+using SrpEngine.WebGL;
 using UnityEngine;
 using UnityEngine.Playables;
 using UnityEngine.Timeline;
@@ -200,7 +203,7 @@ public class GameplayTests
         var timeline = ScriptableObject.CreateInstance<TimelineAsset>();
         var track = timeline.CreateTrack<TrackAsset>(null, "Hero");
         director.playableAsset = timeline;
-        director.duration = 2;
+        timeline.fixedDuration = 2;
         var cg = go.AddComponent<CGController>();
         cg.frameOperaList.Add(new CGController.FrameOpera { time = 0.5, index = 3 });
         var actor = new GameObject("hero");
@@ -244,6 +247,133 @@ public class GameplayTests
         Assert.Equal(new[] { 11, 12 }, new[] { canvases[0].sortingOrder, canvases[1].sortingOrder });
         Assert.True(canvases[0].overrideSorting);
         L.DoString("mgr:OnGameStop()");
+        EngineLoop.Reset();
+    }
+
+    // A bundle folder of made-up assets ('' quotes JSON); guid strings 0.. name its materials and mesh.
+    static string Bundle(params (string name, string text)[] files)
+    {
+        var dir = Path.Combine(Path.GetTempPath(), "bundle-" + System.Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        var guids = new[] { "pbr.mat", "ui.mat", "cloth_pbr.mat", "cloth_ui.mat", "cloth.mesh" };
+        foreach (var f in files.Concat(guids.Select(g => (g, ""))))
+            File.WriteAllText(Path.Combine(dir, f.Item1), f.Item2.Replace('\'', '"'));
+        File.WriteAllText(Path.Combine(dir, "strings.asset"), "{\"strings\": [\"" + string.Join("\", \"", guids) + "\"]}");
+        StringPool.ReadDataInSo((WebGLStringPoolSetting)AssetBundle.LoadFromFile(dir).LoadAsset("strings", typeof(WebGLStringPoolSetting)));
+        File.WriteAllLines(Path.Combine(Application.streamingAssetsPath, "WebGLDatabase.txt"), guids.Select(g => g + "\t" + dir + "\t" + g));
+        typeof(WebGLDatabase).GetField("paths", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+        return dir;
+    }
+
+    // An actor whose body and weapon take materials 0 (pbr) and 1 (ui), with bones Root/Spine.
+    const string Hero = @"{'components': [{'type': 'MaterialAttach'}, {'type': 'MeshAttach'}, {'type': 'ChangeSkin'},
+        {'type': 'ActorRender', 'materialAttach': {'$ref': ''}, 'meshAttach': {'$ref': ''}, 'renderList': [
+            {'renderer': {'$ref': 'Hero_Body'}, 'pbrMaterialId': 0, 'uiMaterialId': 1}, {'renderer': {'$ref': 'Weapon'}, 'pbrMaterialId': 0, 'uiMaterialId': 1}]}],
+        'children': [{'name': 'Root', 'children': [{'name': 'Spine'}]},
+            {'name': 'Hero_Body', 'components': [{'type': 'UnityEngine.SkinnedMeshRenderer', 'sharedMaterials': [{'$asset': 'ui.mat'}]}]},
+            {'name': 'Weapon', 'components': [{'type': 'UnityEngine.MeshRenderer'}]}]}";
+
+    static T Create<T>(string dir, string prefab) where T : Component
+    {
+        GameObject made = null;
+        GameObjects.Create(dir, prefab, true, (id, go) => made = go, WebGLLoadUtility.LoadPriority.High, null);
+        EngineLoop.Run(2);
+        return made.GetComponent<T>();
+    }
+
+    [Fact]
+    public void ActorPrefabFromABundleSwitchesBothRenderersMaterials()
+    {
+        EngineLoop.Reset();
+        var actor = Create<ActorRender>(Bundle(("hero.prefab", Hero)), "hero");
+        var renderers = actor.GetRenderers();
+        Assert.Equal(new[] { "pbr", "pbr" }, renderers.Select(r => r.sharedMaterial.name));
+        actor.SetMaterialQuality(ChangeSkin.MATERIAL_QUALITY_UI);
+        Assert.Equal(new[] { "ui", "ui" }, renderers.Select(r => r.sharedMaterial.name));
+        actor.SetIsGray(true);
+        Assert.All(renderers, r => Assert.True(r.sharedMaterial.IsKeywordEnabled("NormalGray")));
+        actor.PlayFadeEffect(false, 0.5f, null);
+        EngineLoop.Run(2);
+        Assert.All(renderers, r => Assert.InRange(r.sharedMaterial.GetColor("_Color").a, 0.5f, 0.99f));
+    }
+
+    [Fact]
+    public void ChangeSkinPartPrefabGivesTheBodyItsMeshMaterialsAndBones()
+    {
+        EngineLoop.Reset();
+        var dir = Bundle(("hero.prefab", Hero), ("cloth.prefab", @"{'components': [{'type': 'MeshAttach', 'meshs': [{'renderer': {'$ref': 'Cloth_Body'}, 'guidStrId': 4}]},
+            {'type': 'ActorRender', 'meshAttach': {'$ref': ''}, 'renderList': [{'renderer': {'$ref': 'Cloth_Body'}, 'pbrMaterialId': 2, 'uiMaterialId': 3}]}],
+            'children': [{'name': 'Spine'}, {'name': 'Cloth_Body', 'components': [{'type': 'UnityEngine.SkinnedMeshRenderer', 'bones': [{'$ref': 'Spine'}]}]}]}"));
+        var hero = Create<ActorRender>(dir, "hero");
+        var cloth = Create<ActorRender>(dir, "cloth");
+        hero.SetUseMeshLODLevel(0);
+        EngineLoop.BeforeUpdate += ChangeSkinBones.Upate;
+        ChangeSkinBones.ChangeSkinAllPartAsync(hero.GetComponent<ChangeSkin>(), cloth, null, null, 7, 0, 0);
+        EngineLoop.Run(3);
+        var body = (SkinnedMeshRenderer)hero.GetRenderers()[0];
+        Assert.Equal("cloth", body.sharedMesh.name);
+        Assert.Equal("cloth_pbr", body.sharedMaterial.name);
+        Assert.Same(hero.transform.Find("Root/Spine"), body.bones[0]);
+        EngineLoop.Reset();
+    }
+
+    [Fact]
+    public void AudioItemAndQingGongAssetsFromABundlePlayAndJump()
+    {
+        EngineLoop.Reset();
+        var dir = Bundle(("hit.asset", "{'subItems': [{'Clip': {'$asset': 'hit.wav'}}]}"), ("jump.asset", "{'Height': 3}"));
+        var wav = new byte[44];
+        System.Text.Encoding.ASCII.GetBytes("RIFF    WAVE").CopyTo(wav, 0);
+        System.BitConverter.GetBytes(8000).CopyTo(wav, 28);
+        System.BitConverter.GetBytes(4000).CopyTo(wav, 40);
+        File.WriteAllBytes(Path.Combine(dir, "hit.wav"), wav);
+        Object item = null, jump = null;
+        AssetLoadPools.LoadAsset(dir, "hit.asset", typeof(Nirvana.AudioItem), (id, a) => item = a, WebGLLoadUtility.LoadPriority.High);
+        AssetLoadPools.LoadAsset(dir, "jump.asset", typeof(ActorQingGongObject), (id, a) => jump = a, WebGLLoadUtility.LoadPriority.High);
+        EngineLoop.Run(2);
+        var sound = ((Nirvana.AudioItem)item).Play(new GameObject("pool").AddComponent<Nirvana.AudioSourcePool>());
+        Assert.True(sound.IsPlaying);
+        EngineLoop.Run((int)(0.6f / Time.deltaTime));
+        Assert.False(sound.IsPlaying);
+
+        Ground(0f);
+        var mover = new GameObject("actor").AddComponent<MoveableObject>();
+        EngineLoop.Step();
+        float top = 0;
+        EngineLoop.BeforeUpdate += () => top = Mathf.Max(top, mover.transform.position.y);
+        mover.Jump((ActorQingGongObject)jump);
+        EngineLoop.Run(100);
+        Assert.InRange(top, 2.9f, 3.01f);
+        EngineLoop.Reset();
+    }
+
+    [Fact]
+    public void NavMeshDataFromABundleLetsFindWayAnswerAPath()
+    {
+        var dir = Bundle(("walk.asset", "{'sourceBounds': {'center': {'x': 0, 'y': 0, 'z': 0}, 'size': {'x': 20, 'y': 0, 'z': 20}}}"));
+        var data = (UnityEngine.AI.NavMeshData)AssetBundle.LoadFromFile(dir).LoadAsset("walk", typeof(UnityEngine.AI.NavMeshData));
+        Assert.False(NavMeshFindWay.FindWay(0, 0, 5, 5, 0));
+        var handle = NavMeshFindWay.AddNavMeshData(data);
+        Assert.True(NavMeshFindWay.FindWay(0, 0, 5, 5, 0));
+        NavMeshFindWay.GetPathPoint(NavMeshFindWay.GetPathLenth() - 1, out float x, out float z);
+        Assert.Equal((5f, 5f), (x, z));
+        NavMeshFindWay.RemoveNavMeshData(handle);
+    }
+
+    [Fact]
+    public void CutscenePrefabPlaysItsTimelineForTheTimelinesDuration()
+    {
+        EngineLoop.Reset();
+        var dir = Bundle(("intro.playable", "{'fixedDuration': 1.5, 'm_Tracks': [{'name': 'Hero'}]}"),
+            ("cg.prefab", "{'components': [{'type': 'UnityEngine.Playables.PlayableDirector', 'playableAsset': {'$asset': 'intro.playable'}}, {'type': 'CGController'}]}"));
+        var cg = Create<CGController>(dir, "cg");
+        Assert.True(cg.AddActor(new GameObject("hero"), "Hero"));
+        int frames = 0;
+        bool ended = false;
+        cg.SetPlayEndCallback(() => ended = true);
+        cg.Play();
+        while (!ended && frames < 1000) { EngineLoop.Step(); frames++; }
+        Assert.Equal(1.5, frames * Time.deltaTime, 1);
         EngineLoop.Reset();
     }
 }

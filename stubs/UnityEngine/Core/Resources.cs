@@ -1,4 +1,4 @@
-// Stands in for UnityEngine.Resources: assets are plain JSON files under a folder (env UNITY_RESOURCES_DIR, default <app>/Resources).
+// Stands in for UnityEngine.Resources: assets are files under a folder (env UNITY_RESOURCES_DIR, default <app>/Resources), JSON or pictures, read as bundles read theirs.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -16,6 +16,7 @@ namespace UnityEngine
         {
             string full = Path.Combine(Root, path);
             if (File.Exists(full + ".json")) return full + ".json";
+            if (File.Exists(full)) return full;
             string dir = Path.GetDirectoryName(full);
             if (!Directory.Exists(dir)) return null;
             foreach (var f in Directory.GetFiles(dir, Path.GetFileName(full) + ".*")) return f;
@@ -25,40 +26,45 @@ namespace UnityEngine
         public static T Load<T>(string path) where T : Object => (T)Load(path, typeof(T));
         public static Object Load(string path) => Load(path, typeof(Object));
 
-        // A ScriptableObject file holds its fields; a GameObject file holds
-        // {"name", "active", "tag", "layer", "components": [{"type", fields...}], "children": [...]}.
+        // Read as a bundle reads its files (AssetBundle.LoadFile); {"$asset": "path.ext"} names another file of this folder.
         public static Object Load(string path, Type systemTypeInstance)
         {
             string file = FindFile(path);
-            if (file == null) return null;
-            using var doc = JsonDocument.Parse(File.ReadAllText(file));
-            var root = doc.RootElement;
-            if (typeof(ScriptableObject).IsAssignableFrom(systemTypeInstance) && !systemTypeInstance.IsAbstract)
-            {
-                var so = (ScriptableObject)Activator.CreateInstance(systemTypeInstance, true);
-                so.name = Path.GetFileNameWithoutExtension(file);
-                Json.Fill(root, so, null);
-                Messages.Send(so, "Awake");
-                Messages.Send(so, "OnEnable");
-                return so;
-            }
-            if (systemTypeInstance.IsAssignableFrom(typeof(GameObject)) && root.ValueKind == JsonValueKind.Object && root.TryGetProperty("components", out _))
-            {
-                var go = Json.BuildPrefab(root, null);
-                var fills = new List<KeyValuePair<JsonElement, Component>>();
-                Json.CollectFills(root, go, fills);
-                foreach (var f in fills) Json.Fill(f.Key, f.Value, go);
-                return go;
-            }
-            return null;
+            return file == null ? null : AssetBundle.LoadFile(file, systemTypeInstance, Path.GetFileNameWithoutExtension(file), Load);
         }
-
     }
 
-    // Maps JSON onto serialized fields; {"$ref": "child/path"} names an object of a prefab by its path.
+    // Maps JSON onto serialized fields (and the engine's settable properties). A prefab holds
+    // {"name", "active", "tag", "layer", "components": [{"type", fields...}], "children": [...]}; any
+    // other asset holds its fields. {"$ref": "child/path"} names an object of the prefab by its path,
+    // {"$asset": "file.ext"} another file of the same folder, loaded as the field's type; a
+    // ScriptableObject field may be written out in place.
     internal static class Json
     {
-        internal static GameObject BuildPrefab(JsonElement e, Transform parent)
+        // The file's JSON object; an empty one when it holds none.
+        static JsonDocument Parse(string file)
+        {
+            var text = File.ReadAllText(file);
+            return JsonDocument.Parse(text.TrimStart().StartsWith("{") ? text : "{}");
+        }
+
+        internal static GameObject LoadPrefab(string file, Func<string, Type, Object> assets)
+        {
+            using var doc = Parse(file);
+            var go = BuildPrefab(doc.RootElement, null);
+            var fills = new List<KeyValuePair<JsonElement, Component>>();
+            CollectFills(doc.RootElement, go, fills);
+            foreach (var f in fills) Fill(f.Key, f.Value, go, assets);
+            return go;
+        }
+
+        internal static void FillFile(string file, object target, Func<string, Type, Object> assets)
+        {
+            using var doc = Parse(file);
+            Fill(doc.RootElement, target, null, assets);
+        }
+
+        static GameObject BuildPrefab(JsonElement e, Transform parent)
         {
             var go = new GameObject(e.TryGetProperty("name", out var n) ? n.GetString() : "GameObject");
             GameObject.s_All.Remove(go);
@@ -67,17 +73,17 @@ namespace UnityEngine
             if (e.TryGetProperty("tag", out var t)) go.m_Tag = t.GetString();
             if (e.TryGetProperty("layer", out var l)) go.m_Layer = l.GetInt32();
             go.transform.SetParentRaw(parent);
-            foreach (var c in e.GetProperty("components").EnumerateArray())
-                go.AddComponent(FindType(c.GetProperty("type").GetString()));
+            if (e.TryGetProperty("components", out var cs))
+                foreach (var c in cs.EnumerateArray()) go.AddComponent(FindType(c.GetProperty("type").GetString()));
             if (e.TryGetProperty("children", out var ch))
                 foreach (var child in ch.EnumerateArray()) BuildPrefab(child, go.transform);
             return go;
         }
 
-        internal static void CollectFills(JsonElement e, GameObject go, List<KeyValuePair<JsonElement, Component>> into)
+        static void CollectFills(JsonElement e, GameObject go, List<KeyValuePair<JsonElement, Component>> into)
         {
-            foreach (var c in e.GetProperty("components").EnumerateArray())
-                into.Add(new KeyValuePair<JsonElement, Component>(c, go.GetComponent(FindType(c.GetProperty("type").GetString()))));
+            if (e.TryGetProperty("components", out var cs))
+                foreach (var c in cs.EnumerateArray()) into.Add(new KeyValuePair<JsonElement, Component>(c, go.GetComponent(FindType(c.GetProperty("type").GetString()))));
             if (e.TryGetProperty("children", out var ch))
             {
                 int i = 0;
@@ -101,19 +107,32 @@ namespace UnityEngine
             throw new TypeLoadException("Unknown component type " + name);
         }
 
-        internal static void Fill(JsonElement e, object target, GameObject prefab)
+        static void Fill(JsonElement e, object target, GameObject prefab, Func<string, Type, Object> assets)
         {
-            for (var t = target.GetType(); t != null && t != typeof(Object) && t != typeof(object); t = t.BaseType)
+            for (var t = target.GetType(); t != null && t != typeof(object); t = t.BaseType)
+            {
                 foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     if (e.TryGetProperty(f.Name, out var v) && (f.IsPublic || f.IsDefined(typeof(SerializeField), true)))
-                        f.SetValue(target, Read(v, f.FieldType, prefab));
+                        f.SetValue(target, Read(v, f.FieldType, prefab, assets));
+                if (t.Assembly != typeof(Object).Assembly) continue;
+                foreach (var p in t.GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
+                    if (p.GetSetMethod() != null && p.GetIndexParameters().Length == 0 && e.TryGetProperty(p.Name, out var v))
+                        p.SetValue(target, Read(v, p.PropertyType, prefab, assets));
+            }
         }
 
-        static object Read(JsonElement v, Type type, GameObject prefab)
+        static object Read(JsonElement v, Type type, GameObject prefab, Func<string, Type, Object> assets)
         {
             if (v.ValueKind == JsonValueKind.Null) return null;
             if (typeof(Object).IsAssignableFrom(type))
             {
+                if (v.TryGetProperty("$asset", out var file)) return assets(file.GetString(), type);
+                if (typeof(ScriptableObject).IsAssignableFrom(type) && !v.TryGetProperty("$ref", out _))
+                {
+                    var so = ScriptableObject.CreateInstance(type);
+                    Fill(v, so, prefab, assets);
+                    return so;
+                }
                 if (prefab == null || !v.TryGetProperty("$ref", out var r)) return null;
                 var tr = r.GetString().Length == 0 ? prefab.transform : prefab.transform.Find(r.GetString());
                 if (tr == null) return null;
@@ -128,17 +147,17 @@ namespace UnityEngine
                 var et = type.GetElementType();
                 var arr = Array.CreateInstance(et, v.GetArrayLength());
                 int i = 0;
-                foreach (var x in v.EnumerateArray()) arr.SetValue(Read(x, et, prefab), i++);
+                foreach (var x in v.EnumerateArray()) arr.SetValue(Read(x, et, prefab, assets), i++);
                 return arr;
             }
             if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
             {
                 var list = (IList)Activator.CreateInstance(type);
-                foreach (var x in v.EnumerateArray()) list.Add(Read(x, type.GetGenericArguments()[0], prefab));
+                foreach (var x in v.EnumerateArray()) list.Add(Read(x, type.GetGenericArguments()[0], prefab, assets));
                 return list;
             }
             var obj = Activator.CreateInstance(type, true);
-            Fill(v, obj, prefab);
+            Fill(v, obj, prefab, assets);
             return obj;
         }
     }

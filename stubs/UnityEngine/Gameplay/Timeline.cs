@@ -1,4 +1,4 @@
-// Stands in for UnityEngine.Timeline: a timeline asset holding named tracks that can be muted.
+// Stands in for UnityEngine.Timeline: a timeline asset of a fixed length holding named tracks that can be muted.
 using System.Collections.Generic;
 using UnityEngine.Playables;
 
@@ -11,7 +11,10 @@ namespace UnityEngine.Timeline
 
     public class TimelineAsset : PlayableAsset
     {
-        readonly List<TrackAsset> m_Tracks = new List<TrackAsset>();
+        [SerializeField] List<TrackAsset> m_Tracks = new List<TrackAsset>();
+
+        public double fixedDuration { get; set; }
+        public override double duration => fixedDuration;
 
         public override IEnumerable<PlayableBinding> outputs
         {

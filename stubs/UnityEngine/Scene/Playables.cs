@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Playables' PlayableDirector: play state and time held plainly.
+// Stand-in for UnityEngine.Playables' PlayableDirector: play state and time held plainly; the length is its asset's.
 namespace UnityEngine.Playables
 {
     public enum PlayState { Paused = 0, Playing = 1 }
@@ -14,13 +14,14 @@ namespace UnityEngine.Playables
     public abstract class PlayableAsset : ScriptableObject
     {
         public virtual System.Collections.Generic.IEnumerable<PlayableBinding> outputs { get { yield break; } }
+        public virtual double duration => 0;
     }
 
     public class PlayableDirector : Behaviour
     {
         public PlayState state { get; private set; } = PlayState.Paused;
         public double time { get; set; }
-        public double duration { get; set; }
+        public double duration => playableAsset ? playableAsset.duration : 0;
         public DirectorUpdateMode timeUpdateMode { get; set; } = DirectorUpdateMode.GameTime;
         public PlayableAsset playableAsset { get; set; }
 
