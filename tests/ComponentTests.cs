@@ -502,4 +502,17 @@ function Seen() return seen end");
             Directory.Delete(dir, true);
         }
     }
+
+    [Fact]
+    public void LockRotationTurnsAgainstItsParentsYawPlusTheOffset()
+    {
+        EngineLoop.Reset();
+        var parent = new GameObject("parent");
+        parent.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
+        var lr = new GameObject("locked").AddComponent<LockRotation>();
+        lr.SetParentTransform(parent.transform);
+        lr.SetOffY(30f);
+        EngineLoop.Step();
+        Assert.Equal(300f, lr.transform.rotation.eulerAngles.y, 2);
+    }
 }

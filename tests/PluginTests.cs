@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Text;
 using EnhancedUI.EnhancedScroller;
 using LuaInterface;
 using UnityEngine;
@@ -127,5 +129,27 @@ public class PluginTests
         Frames(3);
         Assert.Equal("nil false nil nil 0 nil", Eval(L, "tostring(WXRewardedVideo.Instance) .. ' ' .. tostring(ad:AdLoadSucc()) .. ' ' .. tostring(loaded) .. ' ' .. tostring(shown) .. ' ' .. btn .. ' ' .. tostring(club)"));
         L.Dispose();
+    }
+
+    [Fact]
+    public void WXAudioClipCallsBackOnceWhenItHasPlayedThroughAndAStoppedOneNever()
+    {
+        EngineLoop.Reset();
+        // Half a second of 8 kHz, 8-bit mono WAV.
+        string wav = Path.Combine(Path.GetTempPath(), "wx_clip.wav");
+        using (var w = new BinaryWriter(File.Create(wav)))
+        {
+            w.Write(Encoding.ASCII.GetBytes("RIFF")); w.Write(36 + 4000); w.Write(Encoding.ASCII.GetBytes("WAVEfmt "));
+            w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(8000); w.Write(8000); w.Write((short)1); w.Write((short)8);
+            w.Write(Encoding.ASCII.GetBytes("data")); w.Write(4000); w.Write(new byte[4000]);
+        }
+        int ended = 0;
+        WebGLWXAudio.PlayAudioClip(wav, false, () => ended++);
+        WebGLWXAudio.StopAudioClip(WebGLWXAudio.PlayAudioClip(wav, false, () => ended += 10));
+        Frames(10);
+        Assert.Equal(0, ended);
+        Frames(40);
+        Assert.Equal(1, ended);
+        WebGLWXAudio.OnGameStop();
     }
 }

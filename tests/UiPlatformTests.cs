@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading.Tasks;
@@ -224,5 +225,24 @@ public class UiPlatformTests
         Assert.Equal("1", Eval(L, "clicks"));
         Assert.Same(e, Lookup(L, "clicked"));
         L.Dispose();
+    }
+
+    [Fact]
+    public void LoopScrollViewAnimatedMoveWrapsEachCrossedCellOnceAndEndsAtTheTarget()
+    {
+        EngineLoop.Reset();
+        var go = new GameObject("loop");
+        for (int i = 0; i < 4; i++) new GameObject("cell" + i).transform.SetParent(go.transform);
+        var view = go.AddComponent<LoopScrollView>();
+        int flushes = 0;
+        view.AddFlushListener((cell, index) => flushes++);
+        view.Move(1.5f, 0.25f);
+        for (int i = 0; i < 10; i++) EngineLoop.Step();
+        Assert.Equal(1, flushes);
+        Assert.Equal(new[] { -50f, 50f, 150f, 250f }, view.goLinkedList.Select(c => c.transform.localPosition.x));
+        view.Move(-1f, 0.25f);
+        for (int i = 0; i < 10; i++) EngineLoop.Step();
+        Assert.Equal(2, flushes);
+        Assert.Equal(new[] { -50f, 50f, 150f, 250f }, view.goLinkedList.Select(c => c.transform.localPosition.x));
     }
 }

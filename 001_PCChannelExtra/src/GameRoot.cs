@@ -455,7 +455,6 @@ public class GameRoot : MonoBehaviour, IFeature, IExecute
     }
 
     // No Steam client here: the answer is always "not signed in" (an empty ticket).
-    // No Steam client here: answers not signed in.
     public void SteamLogin(Action<string> callback)
     {
         if (null != callback) callback(string.Empty);

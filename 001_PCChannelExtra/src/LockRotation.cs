@@ -25,7 +25,7 @@ public class LockRotation : MonoBehaviour
         if (parentTransform != null)
         {
             var rotationParent = parentTransform.rotation;
-            rotation = Quaternion.Euler(0.0f, -rotationParent.y + offY, 0.0f);
+            rotation = Quaternion.Euler(0.0f, -rotationParent.eulerAngles.y + offY, 0.0f);
         }
         return rotation;
     }

@@ -136,6 +136,8 @@ public class LoopScrollView : MonoBehaviour, IBeginDragHandler, IEndDragHandler
         while (offset >= 1f && goLinkedList.Count > 0)
         {
             offset -= 1f;
+            moveFrom -= 1f;
+            moveTo -= 1f;
             GameObject first = goLinkedList.First.Value;
             goLinkedList.RemoveFirst();
             goLinkedList.AddLast(first);
@@ -145,6 +147,8 @@ public class LoopScrollView : MonoBehaviour, IBeginDragHandler, IEndDragHandler
         while (offset < 0f && goLinkedList.Count > 0)
         {
             offset += 1f;
+            moveFrom += 1f;
+            moveTo += 1f;
             GameObject last = goLinkedList.Last.Value;
             goLinkedList.RemoveLast();
             goLinkedList.AddFirst(last);
