@@ -35,4 +35,20 @@ public class LuaRuntimeTests
         Assert.Equal("bad argument #1 (string expected, got table)|no overload for method takes '0' arguments",
             L.GetFunction("errors", true).Invoke<string>());
     }
+
+    // typeof names a class to an engine wrap; a C# array from a project wrap reads by Length and
+    // 0-based index, and an index past its end is a Lua error.
+    [Fact]
+    public void ScriptsReadArraysAndPassTypeof()
+    {
+        UnityEngine.EngineLoop.Reset();
+        var go = new UnityEngine.GameObject("actor");
+        go.AddComponent<UnityEngine.MeshRenderer>().sharedMaterial = new UnityEngine.Material((UnityEngine.Shader)null) { name = "skin" };
+        using var L = LuaTest.NewLua(UnityEngine_GameObjectWrap.Register, UnityEngine_MeshRendererWrap.Register, MaterialMgrWrap.Register);
+        LuaTest.Put(L, "go", go);
+        LuaTest.Put(L, "mgr", MaterialMgr.Instance);
+        L.DoString("mats = mgr:GetClonedMaterials(go:GetComponent(typeof(MeshRenderer)))");
+        Assert.Equal("1 skin false", LuaTest.Eval(L, "mats.Length .. ' ' .. mats[0].name .. ' ' .. tostring(pcall(function() return mats[1] end))"));
+        MaterialMgr.Instance.OnGameStop();
+    }
 }

@@ -16,10 +16,11 @@ namespace LuaInterface
     public class LuaState : IDisposable
     {
         // Class system and error trampoline, loaded once per state. Class tables are also the
-        // metatables of their instances; getters/setters and base links live in side tables.
+        // metatables of their instances; getters/setters and base links live in side tables. A
+        // class's '.geti' function reads its instances' integer keys.
         const string Runtime = @"
 local ERR, gc, eq, tostr = ...
-local rawget, rawset, rawequal, error, getmetatable, setmetatable, tostring = rawget, rawset, rawequal, error, getmetatable, setmetatable, tostring
+local rawget, rawset, rawequal, error, getmetatable, setmetatable, tostring, type = rawget, rawset, rawequal, error, getmetatable, setmetatable, tostring, type
 local gets, sets, bases = {}, {}, {}
 local function chk(a, ...)
   if rawequal(a, ERR) then error((...), 2) end
@@ -42,7 +43,12 @@ local function setter(c, k)
   until c == nil
 end
 local function index(u, k)
-  local v, g = find(getmetatable(u), k)
+  local c = getmetatable(u)
+  if type(k) == 'number' then
+    local geti = find(c, '.geti')
+    if geti then return geti(u, k) end
+  end
+  local v, g = find(c, k)
   if g then return g(u) end
   return v
 end
@@ -159,6 +165,7 @@ return rt
             int ev = NewClass(typeof(EventObject), "EventObject");
             SetFunction(ev, "__add", EventObject.Add);
             SetFunction(ev, "__sub", EventObject.Sub);
+            BaseLibs.Open(this);
         }
 
         public static LuaState Get(IntPtr L)
