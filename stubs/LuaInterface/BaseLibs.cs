@@ -25,14 +25,24 @@ namespace LuaInterface
             L.EndModule();
         }
 
-        // typeof(Class): the System.Type of a registered class table.
+        // typeof(Class) or typeof("Full.Type.Name"): the System.Type of a registered class table, or
+        // of the type so named in a loaded assembly (nil when there is none).
         [MonoPInvokeCallback(typeof(LuaCSFunction))]
         static int TypeOf(IntPtr L)
         {
             try
             {
                 ToLua.CheckArgsCount(L, 1);
-                ToLua.Push(L, (object)ToLua.CheckMonoType(L, 1));
+                if (LuaState.K(L).Type(1) != KeraLua.LuaType.String)
+                {
+                    ToLua.Push(L, (object)ToLua.CheckMonoType(L, 1));
+                    return 1;
+                }
+                string name = ToLua.CheckString(L, 1);
+                Type type = null;
+                foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
+                    type = type ?? asm.GetType(name);
+                ToLua.Push(L, (object)type);
                 return 1;
             }
             catch (Exception e)

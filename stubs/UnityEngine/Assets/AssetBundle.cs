@@ -99,10 +99,11 @@ namespace UnityEngine
             return asset;
         }
 
-        // A canonical WAV's length in seconds: its data bytes (offset 40) over its bytes a second (offset 28); 0 for other files.
-        static float WavLength(string file)
+        // A canonical WAV's length in seconds: its data bytes (offset 40) over its bytes a second (offset 28); 0 for other or missing files.
+        internal static float WavLength(string file)
         {
             var head = new byte[44];
+            if (!File.Exists(file)) return 0;
             using (var s = File.OpenRead(file)) if (s.Read(head, 0, 44) < 44 || head[8] != 'W') return 0;
             int rate = BitConverter.ToInt32(head, 28);
             return rate > 0 ? BitConverter.ToInt32(head, 40) / (float)rate : 0;
