@@ -1,7 +1,9 @@
 // Stands in for the game's server: listens on 127.0.0.1 and sends every client back what it receives.
+// Started on its own by GameServer.csproj beside it (the port is the first argument).
 using System;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 using System.Threading.Tasks;
 
 namespace GameServer
@@ -51,5 +53,14 @@ namespace GameServer
         }
 
         public void Dispose() => m_Listener.Stop();
+
+        // Serves on the port given until the process is stopped.
+        public static int Main(string[] args)
+        {
+            var server = new EchoServer(args.Length > 0 ? int.Parse(args[0]) : 0);
+            Console.WriteLine("echo server on 127.0.0.1:" + server.Port);
+            Thread.Sleep(Timeout.Infinite);
+            return 0;
+        }
     }
 }
