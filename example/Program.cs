@@ -22,6 +22,9 @@ public static class Program
         var snapShot = new GameObject("SnapShotBackground");
         snapShot.AddComponent<RawImage>();
         snapShot.transform.SetParent(uiLayer.transform);
+        // The profile window's view, shipped as a Resources prefab; profile_window=1 opens it.
+        var profileWindow = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("prefabs/profilewindow/ProfileWindow"), uiLayer.transform);
+        profileWindow.name = "ProfileWindow";
         var mainCamera = new GameObject("MainCamera");
         mainCamera.tag = "MainCamera";
         mainCamera.AddComponent<Camera>();

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using SrpEngine.WebGL;
 using UnityEngine;
 using Xunit;
 
@@ -91,5 +92,53 @@ end", 5, out int frames);
 
         Assert.Equal(5, frames);
         Assert.Equal("5", output);
+    }
+
+    [Fact]
+    public void StringPoolIsFilledAtStartSoIdLoadsFindTheirAsset()
+    {
+        string bundle = Path.Combine(Application.streamingAssetsPath, "st_icons");
+        Directory.CreateDirectory(bundle);
+        File.WriteAllText(Path.Combine(bundle, "gold.png"), "");
+        // An id handed out before the start; the pool read at start hands out ids from 0 again.
+        StringPool.ReadDataInBuffer(new byte[4], 0, 4);
+        StringPool.LuaStringToId("before start");
+        try
+        {
+            string output = RunScript(@"
+local loaded = 'none'
+function Main()
+    local bundleId = StringPool.LuaStringToId('st_icons')
+    AssetLoadPools.LoadAssetInId(bundleId, StringPool.LuaStringToId('gold'), UnityEngine.Texture2D,
+        function(id, asset) loaded = bundleId .. ' ' .. tostring(asset) end, LoadPriority.High, true)
+end
+function OnGameStop()
+    local f = io.open(OUT, 'w')
+    f:write(loaded)
+    f:close()
+end", 3, out int frames);
+
+            Assert.Equal("0 gold (UnityEngine.Texture2D)", output);
+        }
+        finally { Directory.Delete(bundle, true); }
+    }
+
+    [Fact]
+    public void GameRealExitFromLuaStopsOnceAfterTheCallReturns()
+    {
+        string output = RunScript(@"
+local updates = 0
+function Update()
+    updates = updates + 1
+    if updates == 3 then GameRoot.Instance:GameRealExit() end
+end
+function OnGameStop()
+    local f = io.open(OUT, 'a')
+    f:write('stop after ' .. updates .. ';')
+    f:close()
+end", 100, out int frames);
+
+        Assert.Equal("stop after 3;", output);
+        Assert.Equal(4, frames);
     }
 }

@@ -27,6 +27,7 @@ public class GameRoot : MonoBehaviour, IFeature, IExecute
     private LuaState luaState;
     private LuaFunction luaUpdate;
     private bool isRestart;
+    private bool isRealExit;
     private bool isStopped = true;
     private string channel;
     private string smallGameLzmaName;
@@ -64,6 +65,8 @@ public class GameRoot : MonoBehaviour, IFeature, IExecute
         WebGLDevice.Initialize();
         WebGLActors.Initialize();
         RGUIEngine.Initialize();
+        StringPool.ReadDataInSo(Resources.Load<WebGLStringPoolSetting>("WebGLStringPoolSetting"));
+        LoadRGUIDatas();
         var splitWindow = GameObject.Find("GameRoot/UILayer/WebGLWasmSplitWindow");
         wasmSplitWindow.Initialize(splitWindow);
         profileWindow.Initialize(GameObject.Find("GameRoot/UILayer/ProfileWindow"));
@@ -77,6 +80,16 @@ public class GameRoot : MonoBehaviour, IFeature, IExecute
         }
         loaderView = GameObject.Find("GameRoot/UILayer/LoaderView");
         loginCg = GameObject.Find("GameRoot/UILayer/LoginCg");
+    }
+
+    // The RGUI data, when the program ships its file in the streaming-assets folder.
+    private static void LoadRGUIDatas()
+    {
+        string path = Path.Combine(Application.streamingAssetsPath, "RGUIDatas.bytes");
+        if (!File.Exists(path)) return;
+        byte[] data = File.ReadAllBytes(path);
+        RGUIDatas.Initialize(null);
+        RGUIDatas.ReadDataInBuffer(data, 0, data.Length);
     }
 
     private void Start()
@@ -149,6 +162,13 @@ public class GameRoot : MonoBehaviour, IFeature, IExecute
             WebGLActors.Initialize();
             RGUIEngine.Initialize();
             StartGame();
+            return;
+        }
+        if (isRealExit)
+        {
+            isRealExit = false;
+            GameExit();
+            Application.Quit();
             return;
         }
         EmbedWebView.Update();
@@ -301,10 +321,10 @@ public class GameRoot : MonoBehaviour, IFeature, IExecute
         buglyUserID = userID;
     }
 
+    // Stops and quits at the next frame, outside the Lua call that asked for it.
     public void GameRealExit()
     {
-        GameExit();
-        Application.Quit();
+        isRealExit = true;
     }
 
     public void DestoryLoaderView()

@@ -90,7 +90,7 @@ public class ProfileWindow
         foreach (ProfileItem profileItem in profileItemArray)
         {
             var statsButton = UnityEngine.Object.Instantiate(btn1, panel).GetComponent<Button>();
-            var text = statsButton.GetComponentInChildren<Text>();
+            var text = statsButton.GetComponentInChildren<Text>(true);
             
             profileItem.button = statsButton;
             profileItem.text = text;
