@@ -39,7 +39,7 @@ public class RguiTests
     }
 
     // The six sections RGUIDatas.ReadDataInBuffer reads, behind the (offset, size) table.
-    static byte[] RguiData()
+    internal static byte[] RguiData()
     {
         var sections = new[]
         {

@@ -7,8 +7,9 @@ using Xunit;
 public class StartTests
 {
     // Runs an entry script from a folder named in settings.txt under GameRoot in the frame loop;
-    // the script writes what it saw to out.txt (beside it) from its OnGameStop.
-    static string RunScript(string script, int maxFrames, out int frames)
+    // the script writes what it saw to out.txt (beside it) from its OnGameStop; inspect sees the
+    // scene as the run left it.
+    static string RunScript(string script, int maxFrames, out int frames, Action inspect = null)
     {
         string dir = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(dir);
@@ -21,6 +22,7 @@ public class StartTests
             var root = new GameObject("GameRoot");
             root.AddComponent<GameRoot>();
             frames = EngineLoop.Run(maxFrames);
+            inspect?.Invoke();
             EngineLoop.Reset();
             return File.Exists(Path.Combine(dir, "out.txt")) ? File.ReadAllText(Path.Combine(dir, "out.txt")) : null;
         }
@@ -140,5 +142,35 @@ end", 100, out int frames);
 
         Assert.Equal("stop after 3;", output);
         Assert.Equal(4, frames);
+    }
+
+    [Fact]
+    public void RguiDataLoadsAtStartAndACreatedViewIsLaidOut()
+    {
+        string data = Path.Combine(Application.streamingAssetsPath, "RGUIDatas.bytes");
+        File.WriteAllBytes(data, RguiTests.RguiData());
+        string bundle = Path.Combine(Application.streamingAssetsPath, "st_view");
+        Directory.CreateDirectory(bundle);
+        // A vertical group (data 3) over an element of preferred size 50x20 (data 4).
+        File.WriteAllText(Path.Combine(bundle, "view.prefab"), @"{""name"": ""view"",
+ ""components"": [{""type"": ""UnityEngine.RectTransform""}, {""type"": ""UnityEngine.CanvasRenderer""}, {""type"": ""SrpEngine.WebGL.RGUIEntity"", ""dataId"": 3, ""linkId"": 1}],
+ ""children"": [{""name"": ""e0"", ""components"": [{""type"": ""UnityEngine.RectTransform""}, {""type"": ""UnityEngine.CanvasRenderer""}, {""type"": ""SrpEngine.WebGL.RGUIEntity"", ""dataId"": 4, ""linkId"": 2}]}]}");
+        RectTransform element = null;
+        // No RGUI data yet, as in a new process.
+        RGUIDatas.comBlockPool = null;
+        RGUIDatas.comBlockIndices = null;
+        try
+        {
+            RunScript("function Main() GameObjects.Create('st_view', 'view', true, function(id, go) end, LoadPriority.High) end", 3, out int frames,
+                () => element = (RectTransform)GameObject.Find("view(Clone)/e0").transform);
+
+            Assert.Equal(new Vector2(25, -10), element.anchoredPosition);
+            Assert.Equal(new Vector2(50, 20), element.sizeDelta);
+        }
+        finally
+        {
+            File.Delete(data);
+            Directory.Delete(bundle, true);
+        }
     }
 }

@@ -43,7 +43,8 @@ namespace SrpEngine.WebGL
         {
             var item = new Item { key = GetKey(resBundleName, prefabName) };
             var go = TakeFromPool(item);
-            if (go == null)
+            bool isNew = go == null;
+            if (isNew)
             {
                 var bundle = WebGLLoadUtility.LoadBundleSync(resBundleName);
                 var prefab = bundle != null ? bundle.LoadAsset(prefabName, typeof(GameObject)) as GameObject : null;
@@ -58,6 +59,7 @@ namespace SrpEngine.WebGL
                 go = UnityEngine.Object.Instantiate(prefab);
             }
             Attach(++nextId, item, go, parent);
+            if (isNew) CreateRGUINodes(go);
             return go;
         }
 
@@ -125,12 +127,14 @@ namespace SrpEngine.WebGL
                 }
 
                 var go = TakeFromPool(item);
-                if (go == null)
+                bool isNew = go == null;
+                if (isNew)
                 {
                     go = UnityEngine.Object.Instantiate(prefab);
                     item.requester?.OnCreate(go);
                 }
                 Attach(id, item, go, parent);
+                if (isNew) CreateRGUINodes(go);
                 loadSucceedCbk?.Invoke(id, go);
             }, loadPriority);
             return id;
@@ -143,6 +147,15 @@ namespace SrpEngine.WebGL
             objectIds[go] = id;
             go.transform.SetParent(parent, false);
             go.SetActive(true);
+        }
+
+        // A new instance whose root holds an RGUIEntity gets its RGUI node tree, once it is in place.
+        static void CreateRGUINodes(GameObject go)
+        {
+            if (go.GetComponent<RGUIEntity>() != null)
+            {
+                RGUINodeTree.CreateNodes(go);
+            }
         }
 
         /// <summary>
