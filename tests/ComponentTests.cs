@@ -440,10 +440,7 @@ end");
     public void EmbedWebViewOpensFromLuaFollowsTheScreenAndClosesByItsButtonAndOnExit()
     {
         string dir = Path.Combine(Path.GetTempPath(), "webview-" + System.Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(Path.Combine(dir, "prefabs", "embedwebview"));
-        File.WriteAllText(Path.Combine(dir, "prefabs", "embedwebview", "EmbedWebViewOverlay.json"), @"{""name"": ""EmbedWebViewOverlay"",
- ""components"": [{""type"": ""UnityEngine.RectTransform""}, {""type"": ""Nirvana.UINameTable"", ""binds"": [{""Name"": ""CloseBtn"", ""Widget"": {""$ref"": ""CloseBtn""}}]}],
- ""children"": [{""name"": ""CloseBtn"", ""components"": [{""type"": ""UnityEngine.RectTransform""}, {""type"": ""UnityEngine.UI.Image""}, {""type"": ""UnityEngine.UI.Button""}]}]}");
+        Directory.CreateDirectory(dir);
         File.WriteAllText(Path.Combine(dir, "main.lua"), @"
 allow = false
 function Main()
@@ -454,8 +451,6 @@ end
 function Seen() return seen end");
         string settings = Path.Combine(Application.streamingAssetsPath, "settings.txt");
         File.WriteAllText(settings, "lua_dir=" + dir + "\n");
-        string resources = System.Environment.GetEnvironmentVariable("UNITY_RESOURCES_DIR");
-        System.Environment.SetEnvironmentVariable("UNITY_RESOURCES_DIR", dir);
         try
         {
             EngineLoop.Reset();
@@ -497,7 +492,6 @@ function Seen() return seen end");
         {
             EngineLoop.Reset();
             Screen.SetResolution(1280, 720, false);
-            System.Environment.SetEnvironmentVariable("UNITY_RESOURCES_DIR", resources);
             File.Delete(settings);
             Directory.Delete(dir, true);
         }
