@@ -49,6 +49,7 @@ public class LuaRuntimeTests
         LuaTest.Put(L, "mgr", MaterialMgr.Instance);
         L.DoString("mats = mgr:GetClonedMaterials(go:GetComponent(typeof(MeshRenderer)))");
         Assert.Equal("1 skin false", LuaTest.Eval(L, "mats.Length .. ' ' .. mats[0].name .. ' ' .. tostring(pcall(function() return mats[1] end))"));
+        Assert.Equal("true nil", LuaTest.Eval(L, "tostring(typeof('UnityEngine.MeshRenderer') == typeof(MeshRenderer)) .. ' ' .. tostring(typeof('NoSuchType'))"));
         MaterialMgr.Instance.OnGameStop();
     }
 }

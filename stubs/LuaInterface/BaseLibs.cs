@@ -1,4 +1,4 @@
-// Stands in for the base wraps that ToLua's LuaState opens itself: the global typeof, UnityEngine.Object and C# arrays (System.Array).
+// Stands in for the base wraps that ToLua's LuaState opens itself: the global typeof (of a class or a full type name), UnityEngine.Object and C# arrays (System.Array).
 using System;
 
 namespace LuaInterface
