@@ -376,4 +376,42 @@ public class GameplayTests
         Assert.Equal(1.5, frames * Time.deltaTime, 1);
         EngineLoop.Reset();
     }
+
+    [Fact]
+    public void ActorPrefabsAttachEffectPlaysItsAssetUnderTheAttachNode()
+    {
+        EngineLoop.Reset();
+        var dir = Bundle(("fx.prefab", "{'name': 'fx'}"));
+        File.WriteAllText(Path.Combine(dir, "actor.prefab"), ("{'components': [{'type': 'ActorAttachEffect', 'effectAsset': {'BundleName': '"
+            + dir + "', 'AssetName': 'fx'}}], 'children': [{'name': 'node'}]}").Replace('\'', '"'));
+        var fx = Create<ActorAttachEffect>(dir, "actor");
+        using var L = LuaTest.NewLua(ActorAttachEffectWrap.Register);
+        Put(L, "fx", fx);
+        Put(L, "node", fx.transform.Find("node"));
+        L.DoString("fx.AttachTransform = node fx:PlayEffect()");
+        EngineLoop.Run(2);
+        Assert.Equal(1, fx.transform.Find("node").childCount);
+        EngineLoop.Reset();
+    }
+
+    [Fact]
+    public void ShakeOnARigsCameraPeaksAtItsAmountAndEndsAtTheRigsPlace()
+    {
+        EngineLoop.Reset();
+        using var L = NewLua();
+        var rig = new GameObject("rig").AddComponent<CameraFollow>();
+        var cam = new GameObject("cam");
+        cam.transform.SetParent(rig.transform, false);
+        cam.AddComponent<Camera>();
+        cam.AddComponent<CameraShake>();
+        rig.Target = new GameObject("target").transform;
+        EngineLoop.Run(2);
+        float peak = 0;
+        EngineLoop.Render += () => peak = Mathf.Max(peak, cam.transform.localPosition.y);
+        L.DoString("CameraShake.Shake(1, {x = 0, y = 1, z = 0}, {x = 1, y = 1, z = 1}, 1, 1, 0.5, 0, true)");
+        EngineLoop.Run(40);
+        Assert.InRange(peak, 0.49f, 0.5f);
+        Near(Vector3.zero, cam.transform.localPosition, 1e-4f);
+        EngineLoop.Reset();
+    }
 }

@@ -6,6 +6,7 @@ using UnityEngine;
 /// </summary>
 public class ActorAttachEffect : MonoBehaviour
 {
+    [SerializeField]
     private AssetID effectAsset;
     private Transform attachTransform;
     private Vector3 position = Vector3.zero;

@@ -106,6 +106,14 @@ public class CameraShake : MonoBehaviour
             instance.fadeSpeed = dec;
     }
 
+    // Takes the offset off before a rig places the camera, so LateUpdate lays the whole offset
+    // over that placement.
+    private void Update()
+    {
+        if (shaking)
+            Apply(Vector3.zero);
+    }
+
     private void LateUpdate()
     {
         if (!shaking)
