@@ -1,8 +1,10 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using SrpEngine;
 using SrpEngine.Particle;
 using SrpEngine.Terrain;
+using SrpEngine.WebGL;
 using UnityEngine;
 using UnityEngine.Rendering;
 using Xunit;
@@ -253,5 +255,64 @@ public class RenderTests
         Assert.Equal(0, info[1].x);
         Assert.Equal(new Vector4(0, 0, 1, 0), info[3]);
         Assert.Equal(0.5f, info[4].x);
+    }
+    // An actor whose skinned body (extents 1) has a MeshAttach entry of the given mesh guid.
+    static ActorRender MeshActor(string name, int guid, out SkinnedMeshRenderer body)
+    {
+        var go = new GameObject(name);
+        go.SetActive(false);
+        body = new GameObject(name + "_Body").AddComponent<SkinnedMeshRenderer>();
+        body.transform.SetParent(go.transform);
+        body.bounds = new Bounds(Vector3.zero, Vector3.one * 2);
+        var ar = go.AddComponent<ActorRender>();
+        ar.materialAttach = go.AddComponent<MaterialAttach>();
+        ar.meshAttach = go.AddComponent<MeshAttach>();
+        ar.meshAttach.meshs = new[] { new MeshAttach.MeshItem { renderer = body, guidStrId = guid } };
+        ar.renderList.Add(new ActorRender.RenderItem { renderer = body });
+        go.SetActive(true);
+        return ar;
+    }
+
+    [Fact]
+    public void ATinyActorStopsRenderingAndRendersAgainNearTheCamera()
+    {
+        EngineLoop.Reset();
+        WebGLActors.Initialize();
+        EngineLoop.BeforeUpdate += WebGLActors.Update;
+        try
+        {
+            Cameras.mainCameraPosition = Vector3.zero;
+            Cameras.mainCameraFOV = 90f;
+            var actor = MeshActor("Tiny", 0, out var body);
+            actor.SetIsUseLODCulling(true, 0);
+            actor.transform.position = new Vector3(0, 0, 60);
+            EngineLoop.Step();
+            Assert.True(body.forceRenderingOff);
+            actor.transform.position = new Vector3(0, 0, 4);
+            EngineLoop.Step();
+            Assert.False(body.forceRenderingOff);
+        }
+        finally { EngineLoop.Reset(); WebGLActors.OnGameStop(); }
+    }
+
+    [Fact]
+    public void AChangedBodyRendersOnceItsMeshIsIn()
+    {
+        EngineLoop.Reset();
+        Directory.CreateDirectory(Path.Combine(Application.streamingAssetsPath, "rt_part"));
+        File.WriteAllText(Path.Combine(Application.streamingAssetsPath, "rt_part", "robe.mesh"), "");
+        File.WriteAllText(Path.Combine(Application.streamingAssetsPath, "WebGLDatabase.txt"), "g1\trt_part\trobe.mesh");
+        typeof(WebGLDatabase).GetField("paths", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+        var strings = ScriptableObject.CreateInstance<WebGLStringPoolSetting>();
+        strings.strings.AddRange(new[] { "g0", "g1" });
+        StringPool.ReadDataInSo(strings);
+        var hero = MeshActor("Knight", 0, out var body);
+        hero.SetUseMeshLODLevel(0);
+        EngineLoop.BeforeUpdate += ChangeSkinBones.Upate;
+        ChangeSkinBones.ChangeSkinAllPartAsync(hero.gameObject.AddComponent<ChangeSkin>(), MeshActor("Robe", 1, out _), null, null, 7, 0, 0);
+        EngineLoop.Run(5);
+        Assert.Equal("robe", body.sharedMesh.name);
+        Assert.False(body.forceRenderingOff);
+        EngineLoop.Reset();
     }
 }

@@ -40,6 +40,11 @@ namespace SrpEngine.WebGL
         public bool TryDynamicEnable(int lodLevel)
         {
             useLodLevel = lodLevel;
+            for (int i = 0; i < meshs.Length; i++)
+            {
+                // Levels past the last LOD turn the renderers off; an LOD level turns them back on.
+                RendererVisibles.SetForceRenderingOff(meshs[i].renderer, lodLevel >= lodCount, RendererVisibles.RenderingReason.ObjectCulled);
+            }
             if (lodLevel >= lodCount)
             {
                 return false;
@@ -119,6 +124,8 @@ namespace SrpEngine.WebGL
             item.assetItemId = AssetLoadPools.LoadAsset(path, fileName, typeof(Mesh), delegate (int assetItemId, UnityEngine.Object mesh)
             {
                 item.isLoading = false;
+                // The mesh is in: ends ChangeSkin's hold on a changed body in bundle builds.
+                RendererVisibles.SetForceRenderingOff(item.renderer, false, RendererVisibles.RenderingReason.IndividualMesh);
                 if (item.renderer is SkinnedMeshRenderer skinned)
                 {
                     skinned.sharedMesh = mesh as Mesh;
