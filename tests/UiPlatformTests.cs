@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
@@ -6,6 +7,7 @@ using System.Threading.Tasks;
 using EnhancedUI.EnhancedScroller;
 using LuaInterface;
 using Nirvana;
+using SrpEngine.WebGL;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using Xunit;
@@ -244,5 +246,82 @@ public class UiPlatformTests
         for (int i = 0; i < 10; i++) EngineLoop.Step();
         Assert.Equal(2, flushes);
         Assert.Equal(new[] { -50f, 50f, 150f, 250f }, view.goLinkedList.Select(c => c.transform.localPosition.x));
+    }
+
+    [Fact]
+    public void EmbedWebViewReportsANavigationOnceAfterRepeatedOpens()
+    {
+        EngineLoop.Reset();
+        new GameObject("UILayer").transform.SetParent(new GameObject("GameRoot").transform);
+        var L = NewLua(EmbedWebViewWrap.Register);
+        L.DoString(@"n = 0 EmbedWebView.AddListener(function(url) n = n + 1 end)
+            for i = 1, 3 do EmbedWebView.Open('news', 0, 0, 0, 0, 100, 100) end");
+        EngineLoop.Step();
+        Assert.Equal("1", Eval(L, "n"));
+        L.DoString("EmbedWebView.Close()");
+        L.Dispose();
+    }
+
+    // Starts GameRoot in the frame loop on a main.lua of its own, with the given settings lines.
+    static void StartGame(string script, string settings, Action run)
+    {
+        string dir = Directory.CreateTempSubdirectory().FullName;
+        File.WriteAllText(Path.Combine(dir, "main.lua"), script);
+        string file = Path.Combine(Application.streamingAssetsPath, "settings.txt");
+        File.WriteAllText(file, "lua_dir=" + dir + "\n" + settings);
+        try
+        {
+            EngineLoop.Reset();
+            var root = new GameObject("GameRoot");
+            var window = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("prefabs/profilewindow/ProfileWindow"), new GameObject("UILayer").transform);
+            window.name = "ProfileWindow";
+            window.transform.parent.SetParent(root.transform);
+            root.AddComponent<GameRoot>();
+            run();
+        }
+        finally
+        {
+            EngineLoop.Reset();
+            File.Delete(file);
+            Directory.Delete(dir, true);
+        }
+    }
+
+    [Fact]
+    public void FpsSamplerAfterRestartCallsTheNewRunsHandler()
+    {
+        StartGame(@"function Main()
+            local s = GameRoot.Instance:GetFPSSampler()
+            s.FPSEvent = s.FPSEvent + System.Action_int(function(n) fps = n end)
+        end", "", () =>
+        {
+            EngineLoop.Run(5);
+            GameRoot.Instance.Restart();
+            EngineLoop.Run(40);
+            Assert.Equal("30", Eval(GameRoot.Instance.LuaState, "fps"));
+        });
+    }
+
+    [Fact]
+    public void AutoLuaProfileRunsUntilTheScriptSaysItIsComplete()
+    {
+        WebGLChannelAgent.platSetting.autoLuaProfile = true;
+        try
+        {
+            StartGame(@"function StartLuaProfile(t) end
+                function StopLuaProfile() return 'lua report' end
+                function GetLuaProfileInfo() return '' end
+                function CheckProfileIsNeedComplete() return done end", "profile_window=1", () =>
+            {
+                EngineLoop.Run(3);
+                var profile = WebGLProfiles.GetProfile(WebGLProfileType.Lua);
+                Assert.True(profile.isRunning);
+                GameRoot.Instance.LuaState.DoString("done = true");
+                EngineLoop.Step();
+                Assert.False(profile.isRunning);
+                Assert.Equal("lua report", profile.records.Single());
+            });
+        }
+        finally { WebGLChannelAgent.platSetting.autoLuaProfile = false; }
     }
 }

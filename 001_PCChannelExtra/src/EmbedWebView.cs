@@ -212,10 +212,10 @@ public static class EmbedWebView
             }
 
             webView = webViewObj.GetComponent<WWebView>() ?? webViewObj.AddComponent<WWebView>();
+            webView.OnNavigationCompleted += OnStartNavigation;
         }
 
         webView.Navigate(url);
-        webView.OnNavigationCompleted += OnStartNavigation;
         
 		webSizeParam = new WebSizeParam(left, top, right, bottom, width, height, isChangeScreenSize);
 

@@ -148,6 +148,8 @@ public class GameRoot : MonoBehaviour, IFeature, IExecute
         WebGLActors.OnGameStop();
         RGUIEngine.OnGameStop();
         RGUIPools.OnGameStop();
+        // The sampler holds this run's Lua handlers; the next run's GetFPSSampler makes a new one.
+        if (null != fpsSampler) DestroyImmediate(fpsSampler);
         luaUpdate = null;
         luaState.Dispose();
         luaState = null;

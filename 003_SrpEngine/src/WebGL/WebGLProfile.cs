@@ -86,7 +86,8 @@ namespace SrpEngine.WebGL
 
     /// <summary>
     /// Lua profiling runs in the scripts through the actions set here; the record is what the
-    /// stop action returns.
+    /// stop action returns. An auto profile (the platform's autoLuaProfile) keeps collecting
+    /// through a stop until Lua answers that it is complete.
     /// </summary>
     public class WebGLLuaProfile : WebGLProfile
     {
@@ -119,6 +120,8 @@ namespace SrpEngine.WebGL
 
         public override void Stop(Action<bool, string> onDone)
         {
+            if (isAutoLuaProfile && !needCompleteAction())
+                return;
             if (stopAction != null)
                 Record(stopAction());
             base.Stop(onDone);
@@ -128,6 +131,8 @@ namespace SrpEngine.WebGL
         {
             if (console != null && infoAction != null)
                 console.text = infoAction();
+            if (isAutoLuaProfile)
+                Stop(null);
         }
     }
 
