@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine.SceneManagement;
 
 namespace SrpEngine.WebGL
@@ -6,8 +7,9 @@ namespace SrpEngine.WebGL
     public class SceneLoads
     {
         /// <summary>
-        /// Loads the scene's bundle on a later frame, then the scene; onDone(false) if the bundle
-        /// is missing.
+        /// Loads the scene's bundle on a later frame, then the scene, and starts the loading of each
+        /// SceneOptimize at a root of the scene. onDone(true) once all of them answered true;
+        /// onDone(false) when one answers false or the bundle is missing.
         /// </summary>
         public static void LoadScene(string bundleName, string sceneName, LoadSceneMode mode, Action<bool> onDone)
         {
@@ -20,7 +22,36 @@ namespace SrpEngine.WebGL
                 }
 
                 SceneManager.LoadScene(sceneName, mode);
-                onDone?.Invoke(true);
+                var optimizes = new List<ISceneOptimize>();
+                foreach (var root in SceneManager.GetSceneByName(sceneName).GetRootGameObjects())
+                {
+                    optimizes.AddRange(root.GetComponents<ISceneOptimize>());
+                }
+
+                int pending = optimizes.Count;
+                if (pending == 0)
+                {
+                    onDone?.Invoke(true);
+                    return;
+                }
+
+                foreach (var optimize in optimizes)
+                {
+                    // Answers once: at the first false, or after the last true.
+                    optimize.StartLoad(bundleName, loaded =>
+                    {
+                        if (pending <= 0)
+                        {
+                            return;
+                        }
+
+                        pending = loaded ? pending - 1 : 0;
+                        if (pending == 0)
+                        {
+                            onDone?.Invoke(loaded);
+                        }
+                    });
+                }
             });
         }
     }

@@ -1,4 +1,4 @@
-// Stands in for UnityEngine.AssetBundle: a bundle is a folder of files; a file's extension gives its asset type, and an .asset holds the type asked. Resources reads its files here too.
+// Stands in for UnityEngine.AssetBundle: a bundle is a folder of files; a file's extension gives its asset type, an .asset holds the type asked and <scene>.unity a scene's root objects. Resources reads its files here too.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -17,13 +17,31 @@ namespace UnityEngine
             { ".wav", typeof(AudioClip) }, { ".mp3", typeof(AudioClip) }, { ".ogg", typeof(AudioClip) },
         };
 
+        static readonly List<AssetBundle> s_Bundles = new List<AssetBundle>();
         readonly string m_Folder;
         readonly Dictionary<string, Object> m_Loaded = new Dictionary<string, Object>(StringComparer.OrdinalIgnoreCase);
 
         AssetBundle(string folder) { m_Folder = folder; name = Path.GetFileName(folder); }
 
         // Null when the folder does not exist.
-        public static AssetBundle LoadFromFile(string path) => Directory.Exists(path) ? new AssetBundle(path) : null;
+        public static AssetBundle LoadFromFile(string path)
+        {
+            if (!Directory.Exists(path)) return null;
+            var bundle = new AssetBundle(path);
+            s_Bundles.Add(bundle);
+            return bundle;
+        }
+
+        // The root objects of the scene file <sceneName>.unity of a loaded bundle, a JSON list of prefabs (see Json); null when none holds it.
+        internal static GameObject[] LoadScene(string sceneName)
+        {
+            foreach (var bundle in s_Bundles)
+            {
+                var file = Path.Combine(bundle.m_Folder, sceneName + ".unity");
+                if (bundle && File.Exists(file)) return Json.LoadScene(file, bundle.LoadAsset);
+            }
+            return null;
+        }
 
         public string[] GetAllAssetNames()
         {

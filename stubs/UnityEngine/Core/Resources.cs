@@ -51,9 +51,23 @@ namespace UnityEngine
         internal static GameObject LoadPrefab(string file, Func<string, Type, Object> assets)
         {
             using var doc = Parse(file);
-            var go = BuildPrefab(doc.RootElement, null);
+            return Build(doc.RootElement, assets);
+        }
+
+        // A scene file: a list of prefabs, each read as LoadPrefab reads one.
+        internal static GameObject[] LoadScene(string file, Func<string, Type, Object> assets)
+        {
+            using var doc = JsonDocument.Parse(File.ReadAllText(file));
+            var roots = new List<GameObject>();
+            foreach (var e in doc.RootElement.EnumerateArray()) roots.Add(Build(e, assets));
+            return roots.ToArray();
+        }
+
+        static GameObject Build(JsonElement e, Func<string, Type, Object> assets)
+        {
+            var go = BuildPrefab(e, null);
             var fills = new List<KeyValuePair<JsonElement, Component>>();
-            CollectFills(doc.RootElement, go, fills);
+            CollectFills(e, go, fills);
             foreach (var f in fills) Fill(f.Key, f.Value, go, assets);
             return go;
         }
