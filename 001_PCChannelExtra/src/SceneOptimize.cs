@@ -54,20 +54,7 @@ public class SceneOptimize : MonoBehaviour, ISceneOptimize
     /// </summary>
     public void StartLoad(string unitySceneBundleName, Action<bool> onLoaded)
     {
-        int pending = 3;
-        Action<bool> onLoad = loaded =>
-        {
-            if (pending <= 0)
-            {
-                return;
-            }
-
-            pending = loaded ? pending - 1 : 0;
-            if (pending == 0)
-            {
-                onLoaded(loaded);
-            }
-        };
+        Action<bool> onLoad = ISceneOptimize.AnswerOnce(3, onLoaded);
         cullingModels.StartLoadMesh(unitySceneBundleName, onLoad);
         cullingModels.StartLoadMaterial(unitySceneBundleName, false, onLoad);
         onLightmapsLoaded = onLoad;

@@ -9,5 +9,26 @@ namespace SrpEngine.WebGL
     public interface ISceneOptimize
     {
         void StartLoad(string unitySceneBundleName, Action<bool> onLoaded);
+
+        /// <summary>
+        /// One answer for count loads: onDone answers once, at the first false or after the
+        /// count-th true.
+        /// </summary>
+        static Action<bool> AnswerOnce(int count, Action<bool> onDone)
+        {
+            return loaded =>
+            {
+                if (count <= 0)
+                {
+                    return;
+                }
+
+                count = loaded ? count - 1 : 0;
+                if (count == 0)
+                {
+                    onDone?.Invoke(loaded);
+                }
+            };
+        }
     }
 }

@@ -28,29 +28,16 @@ namespace SrpEngine.WebGL
                     optimizes.AddRange(root.GetComponents<ISceneOptimize>());
                 }
 
-                int pending = optimizes.Count;
-                if (pending == 0)
+                if (optimizes.Count == 0)
                 {
                     onDone?.Invoke(true);
                     return;
                 }
 
+                Action<bool> onLoaded = ISceneOptimize.AnswerOnce(optimizes.Count, onDone);
                 foreach (var optimize in optimizes)
                 {
-                    // Answers once: at the first false, or after the last true.
-                    optimize.StartLoad(bundleName, loaded =>
-                    {
-                        if (pending <= 0)
-                        {
-                            return;
-                        }
-
-                        pending = loaded ? pending - 1 : 0;
-                        if (pending == 0)
-                        {
-                            onDone?.Invoke(loaded);
-                        }
-                    });
+                    optimize.StartLoad(bundleName, onLoaded);
                 }
             });
         }
