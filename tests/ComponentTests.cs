@@ -56,6 +56,17 @@ public class ComponentTests
     }
 
     [Fact]
+    public void ActorRenderKeepsGrayOnTheMaterialOfANewQuality()
+    {
+        EngineLoop.Reset();
+        var ar = Actor(out var r, Mat("pbr"), Mat("ui"));
+        EngineLoop.Step();
+        ar.SetIsGray(true);
+        ar.SetMaterialQuality(ChangeSkin.MATERIAL_QUALITY_UI);
+        Assert.True(r.sharedMaterial.IsKeywordEnabled("NormalGray"));
+    }
+
+    [Fact]
     public void DissolveFadeAndBlinkRunOverFramesAndFadeRestoresSharedMaterials()
     {
         EngineLoop.Reset();

@@ -445,6 +445,8 @@ public class ActorRender : MonoBehaviour, SrpEngine.WebGL.IActorRender
 
         if (isSetSharedMat)
         {
+            // Reset the cached effect type so SetPostEffect applies to the new cloned materials.
+            postEffectType = 0;
             // Swapping shared materials drops the occlusion slot and the keyword changes on the
             // cloned material, so occlusion, gray and tint are reapplied.
             if (null != occlusionMat)
