@@ -115,6 +115,18 @@ public class ComponentTests
         finally { File.Delete(asset); OptimizeShaderKeywordAsset.ClearInstance(); }
     }
 
+    [Fact]
+    public void FadeStartedFromAFadeCallbackPlaysToItsEnd()
+    {
+        EngineLoop.Reset();
+        var ar = Actor(out var r, Mat("pbr"), null);
+        EngineLoop.Step();
+        bool done = false;
+        ar.PlayFadeEffect(false, 0.2f, () => ar.PlayFadeEffect(true, 0.2f, () => done = true));
+        for (int i = 0; i < 40 && !done; i++) EngineLoop.Step();
+        Assert.True(done);
+    }
+
     // Asset guids resolved through the string pool and WebGLDatabase.txt into a bundle folder.
     static void Database(params string[] rows)
     {

@@ -101,21 +101,22 @@ public class ActorRenderFadeEffect : IActorRenderEffect
         {
             fadeout = -1f;
             fadeoutTotal = -1f;
+            Action callback = fadeoutCallback;
+            fadeoutCallback = null;
+            // StopEffect gives the renderer back its shared materials, so the faded cloned
+            // material is not shown after completion.
+            StopEffect();
             try
             {
-                if (null != fadeoutCallback)
+                if (null != callback)
                 {
-                    fadeoutCallback();
-                    fadeoutCallback = null;
+                    callback();
                 }
             }
             catch (Exception)
             {
                 throw;
             }
-            // StopEffect gives the renderer back its shared materials, so the faded cloned
-            // material is not shown after completion.
-            StopEffect();
         }
     }
 
@@ -133,19 +134,20 @@ public class ActorRenderFadeEffect : IActorRenderEffect
         {
             fadein = -1f;
             fadeinTotal = -1f;
+            Action callback = fadeinCallback;
+            fadeinCallback = null;
+            StopEffect();
             try
             {
-                if (null != fadeinCallback)
+                if (null != callback)
                 {
-                    fadeinCallback();
-                    fadeinCallback = null;
+                    callback();
                 }
             }
             catch (Exception)
             {
                 throw;
             }
-            StopEffect();
         }
     }
 
