@@ -191,6 +191,27 @@ public class ComponentTests
     }
 
     [Fact]
+    public void GhostKeepsItsLoadedMeshOverALaterDirtyPass()
+    {
+        EngineLoop.Reset();
+        Database("g0 ghost_part body.mesh", "g1 ghost_part body_lod.mesh");
+        var body = new GameObject("Body").AddComponent<SkinnedMeshRenderer>();
+        body.transform.SetParent(new GameObject("actor").transform);
+        var meshAttach = body.transform.parent.gameObject.AddComponent<MeshAttach>();
+        meshAttach.meshs = new[] { new MeshAttach.MeshItem { renderer = body, guidStrId = 0, guidStrIdLod1 = 1 } };
+        var ghost = new ActorRenderGhost(meshAttach);
+        ghost.SetRendererActFlag(body, ActorRenderGhost.GhostActFlag.Shadow, true);
+        ghost.Update();
+        EngineLoop.Run(2);
+        Assert.Equal("body_lod", ghost.GetBodyGhostRenderer().sharedMesh.name);
+
+        WebGLDatabase.GuidToPath(1, out var bundle, out var file);
+        ghost.SetRendererActFlag(body, ActorRenderGhost.GhostActFlag.Occlusion, true);
+        ghost.Update();
+        Assert.NotNull(AssetLoadPools.TryGetAsset(bundle, file, typeof(Mesh)));
+    }
+
+    [Fact]
     public void SortingOrderCheckWritesOrderAndQueueWhileSetAndRestoresQueue()
     {
         EngineLoop.Reset();

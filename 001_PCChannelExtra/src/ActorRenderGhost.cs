@@ -247,6 +247,7 @@ public class ActorRenderGhost
                             }
                         }
                     }, WebGLLoadUtility.LoadPriority.medium);
+                    ghostRendererItem.meshGuidStrId = meshId;
                 }
             }
         }
