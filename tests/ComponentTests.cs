@@ -297,6 +297,18 @@ public class ComponentTests
     }
 
     [Fact]
+    public void CameraFollow2TakesATargetSetBeforeItStarts()
+    {
+        EngineLoop.Reset();
+        var follow = CameraFollow2.Bind(new GameObject("camera"));
+        var target = new GameObject("hero").transform;
+        target.position = new Vector3(5, 0, 5);
+        follow.Target = target;
+        for (int i = 0; i < 120; i++) EngineLoop.Step();
+        Assert.InRange(Vector3.Distance(follow.transform.position, target.position), 8.9f, 9.1f);
+    }
+
+    [Fact]
     public void NavMeshFindWayGivesPathsOnTheMeshOfEachWalkableLevel()
     {
         EngineLoop.Reset();

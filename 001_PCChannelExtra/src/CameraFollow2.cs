@@ -289,7 +289,7 @@ public class CameraFollow2 : MonoBehaviour
 
     public void MoveToTarget()
     {
-        if (target != null)
+        if (target != null && focalPoint != null)
         {
             focalPoint.position = target.position + target.rotation * TargetOffset;
         }
@@ -297,7 +297,7 @@ public class CameraFollow2 : MonoBehaviour
 
     public static CameraFollow2 Bind(GameObject go)
     {
-        return go.GetComponent<CameraFollow2>() ??
-            go.AddComponent<CameraFollow2>();           
+        var follow = go.GetComponent<CameraFollow2>();
+        return follow != null ? follow : go.AddComponent<CameraFollow2>();
     }
 }
