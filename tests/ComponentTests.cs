@@ -350,6 +350,17 @@ public class ComponentTests
     }
 
     [Fact]
+    public void NavMeshFindWayRandomPosAroundStaysWithinMax()
+    {
+        NavMeshFindWay.ClearAll();
+        // The only walkable patch is 3 + 2 = 5 steps from (10, 10), beyond max 3.
+        NavMeshFindWay.AddNavMeshData(new UnityEngine.AI.NavMeshData { area = 0, sourceBounds = new Bounds(new Vector3(13, -0.5f, 12), new Vector3(0.2f, 1, 0.2f)) });
+        for (int i = 0; i < 100; i++)
+            Assert.False(NavMeshFindWay.GetRandomPosAround(10, 10, 1, 3, 0, out _, out _));
+        NavMeshFindWay.ClearAll();
+    }
+
+    [Fact]
     public void WebGLDeviceOnPcReportsPcPlatformAndHighMemory()
     {
         WebGLDevice.Initialize();

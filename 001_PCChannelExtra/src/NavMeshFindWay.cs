@@ -304,13 +304,14 @@ public static class NavMeshFindWay
             deltaRange[i] = min + i;
         }
         MiscUtilities.Shuffle(deltaRange);
-        int[] offset = new int[max + 1];
+        int[] offset;
         float navHeight = MoveableObject.GetNavHeightByLevel(level);
         int j, m, deltaX, deltaZ;
         Vector3 pos;
         NavMeshHit hit;
         foreach (int delta in deltaRange)
         {
+            offset = new int[delta + 1];
             for (j = 0; j <= delta; ++j)
             {
                 offset[j] = j;
