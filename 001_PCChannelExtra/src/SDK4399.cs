@@ -16,7 +16,7 @@ public class SDK4399
 	public void Login(Action<string> callback)
 	{
         Debug.LogError("[SDK4399] Login");
-        SDK4399.DoMGLogin(delegate(string loginParam)
+        SDK4399.loginCallback = delegate(string loginParam)
         {
             Debug.LogError("[SDK4399] Login callback received");
             // A null callback is allowed, and the login data is then dropped.
@@ -24,7 +24,8 @@ public class SDK4399
             {
                 callback(loginParam);
             }
-        });
+        };
+        SDK4399.DoMGLogin(SDK4399.loginCallback);
 	}
 
 	public void Pay(string goodsName, int money, string server, string mark)
@@ -41,10 +42,11 @@ public class SDK4399
 			server,
 			mark
 		}));
-        SDK4399.DoMGPay(ref mgpayInfo,  delegate(int code)
+        SDK4399.payCallback = delegate(int code)
         {
             Debug.LogError(string.Format("[4399DoMGPay] callback code:{0}", code));
-        });
+        };
+        SDK4399.DoMGPay(ref mgpayInfo, SDK4399.payCallback);
 	}
 
 	/// <summary>
@@ -82,6 +84,10 @@ public class SDK4399
 	public static extern string GetMGVersion();
 
 	private static SDK4399 instance;
+
+	private static SDK4399.LoginCallback loginCallback;
+
+	private static SDK4399.PayResultCallBack payCallback;
 
 	/// <summary>
 	/// StdCall must match how the native library invokes this callback.
