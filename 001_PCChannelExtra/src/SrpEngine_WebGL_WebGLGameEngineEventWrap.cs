@@ -431,10 +431,10 @@ public class SrpEngine_WebGL_WebGLGameEngineEventWrap
 		try
 		{
 			ToLuaProfile.AddProfileBeginSample("l2c:set SrpEngine.WebGL.WebGLGameEngineEvent loginStepAction");
-			// CheckObject fails unless the value is of the LoginStepAction delegate type, so a raw
-			// Lua function is rejected here. Assigning replaces any previous delegate rather than
+			// CheckDelegate accepts a LoginStepAction delegate or a raw Lua function, which is
+			// wrapped as a delegate. Assigning replaces any previous delegate rather than
 			// adding to it.
-			SrpEngine.WebGL.WebGLGameEngineEvent.LoginStepAction arg0 = (SrpEngine.WebGL.WebGLGameEngineEvent.LoginStepAction)ToLua.CheckObject(L, 2, typeof(SrpEngine.WebGL.WebGLGameEngineEvent.LoginStepAction));
+			SrpEngine.WebGL.WebGLGameEngineEvent.LoginStepAction arg0 = (SrpEngine.WebGL.WebGLGameEngineEvent.LoginStepAction)ToLua.CheckDelegate<SrpEngine.WebGL.WebGLGameEngineEvent.LoginStepAction>(L, 2);
 			SrpEngine.WebGL.WebGLGameEngineEvent.loginStepAction = arg0;
 			ToLuaProfile.AddProfileEndSample("l2c:set SrpEngine.WebGL.WebGLGameEngineEvent loginStepAction");
 			return 0;
