@@ -35,8 +35,8 @@ namespace Nirvana
 		public string RoleCapability{ get; set; }
 
 		/// <summary>
-		/// Builds JSON by string formatting with no escaping, so quotes or backslashes in text
-		/// fields corrupt the output. CreateTime is emitted quoted, as a string, while other
+		/// Builds JSON by string formatting, escaping backslashes and double quotes in text
+		/// fields. CreateTime is emitted quoted, as a string, while other
 		/// numbers are bare. Doubled braces are literal braces in string.Format.
 		/// </summary>
 		internal string GetJson ()
@@ -60,12 +60,17 @@ namespace Nirvana
 				"\"paramStr\": \"{14}\", " +
 				"\"roleCapability\": \"{15}\"" +
 				"}}",
-				this.ZoneID, this.ZoneName, this.RoleID, 
-				this.RoleName, this.RoleLevel, this.Currency,
-				this.Diamond, this.VIP, this.GuildName,
-				this.UserID, this.CreateTime, this.ProductName, 
-				this.ProductDesc, this.Ratio, this.paramStr, this.RoleCapability
+				this.ZoneID, Escape (this.ZoneName), this.RoleID, 
+				Escape (this.RoleName), this.RoleLevel, this.Currency,
+				this.Diamond, this.VIP, Escape (this.GuildName),
+				Escape (this.UserID), this.CreateTime, Escape (this.ProductName), 
+				Escape (this.ProductDesc), Escape (this.Ratio), Escape (this.paramStr), Escape (this.RoleCapability)
 				);
+		}
+
+		private static string Escape (string s)
+		{
+			return s == null ? null : s.Replace ("\\", "\\\\").Replace ("\"", "\\\"");
 		}
 	}
 }
