@@ -322,7 +322,7 @@ namespace SrpEngine.Terrain
             // Dimensions, format and mip count come from the first present normal map; the others
             // must match.
             var normalMap = normalMapList[0];
-            this.normalMap2DArray = new Texture2DArray(normalMap.width, normalMap.height, normalMapList.Count, normalMap.format, normalMap.mipmapCount, false);
+            this.normalMap2DArray = new Texture2DArray(normalMap.width, normalMap.height, normalMapList.Count, normalMap.format, normalMap.mipmapCount, true);
             this.normalMap2DArray.wrapMode = TextureWrapMode.Repeat;
             this.normalMap2DArray.filterMode = FilterMode.Bilinear;
             this.normalMap2DArray.name = "NormalMap2DArray";
