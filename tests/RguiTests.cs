@@ -229,6 +229,27 @@ public class RguiTests
     }
 
     [Fact]
+    public void RaycastAfterCameraMoveUsesNewPose()
+    {
+        try
+        {
+            var n = Scene();
+            var raycaster = RaycasterManager.GetRaycasters()[0];
+            var results = new List<RaycastResult>();
+            var ped = new PointerEventData(null) { position = new Vector2(Screen.width / 2f + 300, Screen.height / 2f + 200) };
+            raycaster.Raycast(ped, results);
+            Assert.Equal(99.7f, results[0].distance, 3);
+
+            // same pointer position, camera moved back: the ray starts from the new near plane
+            n["root"].GetComponent<Canvas>().worldCamera.transform.position = new Vector3(0, 0, -200);
+            results.Clear();
+            raycaster.Raycast(ped, results);
+            Assert.Equal(199.7f, results[0].distance, 3);
+        }
+        finally { Stop(); }
+    }
+
+    [Fact]
     public void StringPoolReturnsStringsOfItsBuffer()
     {
         var strings = new[] { "alpha", "", "技能" };

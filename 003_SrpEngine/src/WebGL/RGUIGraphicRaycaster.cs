@@ -26,10 +26,12 @@ namespace SrpEngine.WebGL
 
         /// <summary>
         /// Shared by every instance. ScreenPointToRay reuses the cached ray while the screen
-        /// position stays the same.
+        /// position, the camera and its view and projection stay the same.
         /// </summary>
         static Vector3 lastCalcEventPosition;
         static Ray lastScreenToPointRay;
+        static Camera lastCalcCamera;
+        static Matrix4x4 lastCalcCameraMatrix;
 
 
         public override void OnEntityEnable()
@@ -249,11 +251,14 @@ namespace SrpEngine.WebGL
 
         static Ray ScreenPointToRay(Camera camera, Vector3 eventPosition)
         {
-            if (lastCalcEventPosition == eventPosition)
+            var cameraMatrix = camera.projectionMatrix * camera.worldToCameraMatrix;
+            if (lastCalcEventPosition == eventPosition && lastCalcCamera == camera && lastCalcCameraMatrix == cameraMatrix)
             {
                 return lastScreenToPointRay;
             }
             lastCalcEventPosition = eventPosition;
+            lastCalcCamera = camera;
+            lastCalcCameraMatrix = cameraMatrix;
             lastScreenToPointRay = camera.ScreenPointToRay(eventPosition);
 
             return lastScreenToPointRay;

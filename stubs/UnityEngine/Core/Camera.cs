@@ -78,5 +78,17 @@ namespace UnityEngine
             return new Ray(near, far - near);
         }
         public Ray ScreenPointToRay(Vector3 p) => ViewportPointToRay(ScreenToViewportPoint(p));
+        public Matrix4x4 worldToCameraMatrix => Matrix4x4.Scale(new Vector3(1f, 1f, -1f)) * Matrix4x4.TRS(transform.position, transform.rotation, Vector3.one).inverse;
+        public Matrix4x4 projectionMatrix
+        {
+            get
+            {
+                float n = nearClipPlane, f = farClipPlane;
+                if (orthographic)
+                    return new Matrix4x4 { m00 = 1f / (orthographicSize * aspect), m11 = 1f / orthographicSize, m22 = -2f / (f - n), m23 = -(f + n) / (f - n), m33 = 1f };
+                float t = 1f / (float)Math.Tan(fieldOfView * Mathf.Deg2Rad * 0.5f);
+                return new Matrix4x4 { m00 = t / aspect, m11 = t, m22 = -(f + n) / (f - n), m23 = -2f * f * n / (f - n), m32 = -1f };
+            }
+        }
     }
 }
