@@ -96,7 +96,7 @@ public class RguiTests
     }
 
     // A canvas prefab seen by an orthographic camera (one unit a pixel): grid of three cells, vertical group of two elements, rect mask over two images.
-    static Dictionary<string, RectTransform> Scene()
+    static Dictionary<string, RectTransform> Scene(Action<Dictionary<string, RectTransform>> setup = null)
     {
         EngineLoop.Reset();
         var cam = new GameObject("cam").AddComponent<Camera>();
@@ -120,6 +120,7 @@ public class RguiTests
         var mask = n["mask"] = Node("mask", root, 6, 100, 100, 300, 200);
         n["inside"] = Node("inside", mask, 7, 50, 50);
         n["outside"] = Node("outside", mask, 7, 50, 50, 200, 0);
+        setup?.Invoke(n);
         root.gameObject.SetActive(true);
         RGUINodeTree.CreateNodes(root.gameObject);
         EngineLoop.Step();
@@ -199,6 +200,20 @@ public class RguiTests
             EngineLoop.Step();
             Assert.True((outside.flag & 1024) != 0);
             Assert.Equal(maskRect, outside.clipRect);
+        }
+        finally { Stop(); }
+    }
+
+    [Fact]
+    public void RectMaskWithOwnCanvasClipsInThatCanvas()
+    {
+        try
+        {
+            var n = Scene(s => s["mask"].gameObject.AddComponent<Canvas>());
+            // the clip rect is in the mask's own canvas space, centred on the mask
+            var inside = RGUINodeTree.GetNodeInTransform(n["inside"]);
+            Assert.True((inside.flag & 1024) != 0);
+            Assert.Equal(new Rect(-50, -50, 100, 100), inside.clipRect);
         }
         finally { Stop(); }
     }

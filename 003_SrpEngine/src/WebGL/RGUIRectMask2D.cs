@@ -108,12 +108,15 @@ namespace SrpEngine.WebGL
         private Rect GetRootCanvasRect()
         {
             // Without a canvas the corners stay in world space.
-            node.rectTransform.GetWorldCorners(canvasCorners);
+            if (null == node.canvas)
+                node.rectTransform.GetWorldCorners(canvasCorners);
             if (null != node.canvas)
             {
                 var rootCanvas = node.canvas.rootCanvas;
+                (rootCanvas.transform as RectTransform).GetWorldCorners(canvasCorners);
+                var canvasTransform = node.canvas.transform;
                 for (int i = 0; i < 4; ++i)
-                    canvasCorners[i] = rootCanvas.transform.InverseTransformPoint(canvasCorners[i]);
+                    canvasCorners[i] = canvasTransform.InverseTransformPoint(canvasCorners[i]);
             }
             var canvasRect = new Rect(canvasCorners[0].x, canvasCorners[0].y, canvasCorners[2].x - canvasCorners[0].x, canvasCorners[2].y - canvasCorners[0].y);
             return canvasRect;
