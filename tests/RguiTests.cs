@@ -219,6 +219,21 @@ public class RguiTests
     }
 
     [Fact]
+    public void CanvasNodeKeepsItsCanvasWhenMoved()
+    {
+        try
+        {
+            var n = Scene(s => s["mask"].gameObject.AddComponent<Canvas>());
+            n["mask"].SetParent(n["c0"], false);
+            EngineLoop.Step();
+            var inside = RGUINodeTree.GetNodeInTransform(n["inside"]);
+            Assert.True((inside.flag & 1024) != 0);
+            Assert.Equal(new Rect(-50, -50, 100, 100), inside.clipRect);
+        }
+        finally { Stop(); }
+    }
+
+    [Fact]
     public void RaycastHitsTopNodeUnderPoint()
     {
         try

@@ -67,13 +67,16 @@ namespace SrpEngine.WebGL
             newParent.lastChild = this;
 
             depth = newParent.depth + 1;
-            canvas = newParent.canvas;
-
-            // Bit 8 marks that the owning canvas node changed. Nothing in this method clears it.
-            if (canvasNode != newParent.canvasNode)
+            if (canvas == null || canvas.transform != rectTransform)
             {
-                canvasNode = newParent.canvasNode;
-                flag |= 8;
+                canvas = newParent.canvas;
+
+                // Bit 8 marks that the owning canvas node changed. Nothing in this method clears it.
+                if (canvasNode != newParent.canvasNode)
+                {
+                    canvasNode = newParent.canvasNode;
+                    flag |= 8;
+                }
             }
         }
 
