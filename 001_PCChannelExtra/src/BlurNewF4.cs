@@ -75,12 +75,12 @@ public class BlurNewF4 : SrpEngine.IFeature, IExecute
         var cmdBuffer = CommandBufferPool.Get(tag+"BlurNewFeature");
         FilterMode filterMode = FilterMode.Bilinear;
         
-        int wh;
-        int wt;
-        RenderTextures.GetRenderTextureSize(overrideRtSize, out wh, out wt);        
+        int width;
+        int height;
+        RenderTextures.GetRenderTextureSize(overrideRtSize, out width, out height);        
         // Aspect ratio, width over height; the horizontal offset is divided by it so that both
         // directions blur by about the same amount on screen.
-        float fWidth = (float)wh / (float)wt;
+        float aspect = (float)width / (float)height;
 
         // With radius 2 the vertical offset works out to 2/512 ≈ 0.0039 in UV.
         float stepsize = 0.001953125f;//1/512
@@ -91,13 +91,13 @@ public class BlurNewF4 : SrpEngine.IFeature, IExecute
         {
             int descMipV =m_Pyramid[it].ver;
             int descMipH = m_Pyramid[it].hor;
-            cmdBuffer.GetTemporaryRT(descMipV, wh, wt, 0, filterMode, rtf);
-            cmdBuffer.GetTemporaryRT(descMipH, wh, wt, 0, filterMode, rtf);
+            cmdBuffer.GetTemporaryRT(descMipV, width, height, 0, filterMode, rtf);
+            cmdBuffer.GetTemporaryRT(descMipH, width, height, 0, filterMode, rtf);
             Vector4 offsets = new Vector4(0, gaussianMaxRadius * stepsize, 0, 0);//垂直模糊
             cmdBuffer.SetGlobalVector(offsetsID, offsets);
             cmdBuffer.Blit(rtt, descMipV, pipelineContext.resources.featureMaterials.blur);
 
-            offsets = new Vector4(gaussianMaxRadius / fWidth * stepsize, 0, 0, 0);//横向模糊
+            offsets = new Vector4(gaussianMaxRadius / aspect * stepsize, 0, 0, 0);//横向模糊
             cmdBuffer.SetGlobalVector(offsetsID, offsets);
             cmdBuffer.Blit(descMipV, descMipH, pipelineContext.resources.featureMaterials.blur);
 
@@ -105,8 +105,8 @@ public class BlurNewF4 : SrpEngine.IFeature, IExecute
 
             // Each level halves the size with a floor of 1, so 1024x512 gives 512x256, then
             // 256x128, and so on.
-            wh = Mathf.Max(wh / 2, 1);
-            wt = Mathf.Max(wt / 2, 1);
+            width = Mathf.Max(width / 2, 1);
+            height = Mathf.Max(height / 2, 1);
         }
 
         // The way back up starts one level below the smallest and draws into the larger
@@ -119,7 +119,7 @@ public class BlurNewF4 : SrpEngine.IFeature, IExecute
             cmdBuffer.SetGlobalVector(offsetsID, offsets);           
             cmdBuffer.Blit(rtt, descMipV, pipelineContext.resources.featureMaterials.blur);
 
-            offsets = new Vector4(gaussianMaxRadius / fWidth * stepsize, 0, 0, 0);//横向模糊                 
+            offsets = new Vector4(gaussianMaxRadius / aspect * stepsize, 0, 0, 0);//横向模糊                 
             cmdBuffer.SetGlobalVector(offsetsID, offsets);
             cmdBuffer.Blit(descMipV, descMipH, pipelineContext.resources.featureMaterials.blur);
             
