@@ -42,15 +42,15 @@ namespace PCChannelExtra
             hwnd = Win32APIUtil.GetProcessWnd();
             mallHwnd = System.IntPtr.Zero;
             var args = System.Environment.GetCommandLineArgs();
-            var leg = args.Length;
-            for (var i = 0; i < leg; ++i)
+            var argCount = args.Length;
+            for (var i = 0; i < argCount; ++i)
             {
                 // Any argument containing "token=" is logged as "***" so the token is not written
                 // to the log.
                 Debug.Log("Msg2144Handler GetCommandLineArgs " + (args[i] != null && args[i].Contains("token=") ? "***" : args[i]));
             }
 
-            if (leg < 2)
+            if (argCount < 2)
             {
                 Debug.Log("命令行参数缺失");
                 return;
