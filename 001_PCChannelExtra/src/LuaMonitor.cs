@@ -172,9 +172,9 @@ public class LuaMonitor
             if (item.Value.isDirty)
             {
                 string childInfo = "";
-                foreach (var var in item.Value.childStatisticsList)
+                foreach (var childKey in item.Value.childStatisticsList)
                 {
-                    childInfo = childInfo + var + "   ";
+                    childInfo = childInfo + childKey + "   ";
                 }
                 Debug.LogErrorFormat("lua代码写得太复杂：{0}, 费性能! 请及时处理! {1}, {2}, {3}, {4}", item.Value.callMethodTimes, item.Value.fileName, item.Value.line, item.Value.funName, childInfo);
                 // Cleared after logging so the next report lists only new children.
