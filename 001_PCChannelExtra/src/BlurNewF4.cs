@@ -80,7 +80,7 @@ public class BlurNewF4 : SrpEngine.IFeature, IExecute
         RenderTextures.GetRenderTextureSize(overrideRtSize, out width, out height);        
         // Aspect ratio, width over height; the horizontal offset is divided by it so that both
         // directions blur by about the same amount on screen.
-        float aspect = (float)width / (float)height;
+        float aspect = (float)width / height;
 
         // With radius 2 the vertical offset works out to 2/512 ≈ 0.0039 in UV.
         float stepsize = 0.001953125f;//1/512

@@ -56,8 +56,8 @@ public static class EmbedWebView
         int newWidth = 0;
         int newHeight = 0;
 
-        float rateX = (float)Screen.width / 1334f;
-        float rateY = (float)Screen.height / 768f;
+        float rateX = Screen.width / 1334f;
+        float rateY = Screen.height / 768f;
 
         if (webView != null)
         {
@@ -83,7 +83,7 @@ public static class EmbedWebView
             RectTransform overlayRectTransform = overlayObj.GetComponent<RectTransform>();
             RectTransform closeBtnRectTransform = closeBtnObj.GetComponent<RectTransform>();
             
-            float yRate = (float)overlayRectTransform.rect.height / 768f;
+            float yRate = overlayRectTransform.rect.height / 768f;
             // newWidth / 2 is integer division; dividing by rateX converts it back to reference
             // units. For 1406 and 1.439 that gives 703 / 1.439, about 488.5, plus half the button
             // width.

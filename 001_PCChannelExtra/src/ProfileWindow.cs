@@ -158,7 +158,7 @@ public class ProfileWindow
         }
         
         (WebGLProfiles.GetProfile(WebGLProfileType.Lua) as WebGLLuaProfile).SetLuaAction(
-            (int profileType) => {luaState.GetFunction("StartLuaProfile", true).Call<int>((int)profileType);},
+            (int profileType) => {luaState.GetFunction("StartLuaProfile", true).Call<int>(profileType);},
             () => luaState.GetFunction("StopLuaProfile", true).Invoke<string>(),
             () => luaState.GetFunction("GetLuaProfileInfo", true).Invoke<string>(),
             () => luaState.GetFunction("CheckProfileIsNeedComplete", true).Invoke<bool>()

@@ -249,7 +249,7 @@ public class SceneCullingModels
         // After two full passes the scan stops while the center stays where it was. Any movement
         // resumes it and resets the reference position. The starting sentinel position means the
         // first check never matches.
-        if ((int)(curCheckCullingLoop - lastCheckCullingLoop) >= 2)
+        if (curCheckCullingLoop - lastCheckCullingLoop >= 2)
         {
             if (centerPosition == lastCenterPosition)
             {
