@@ -16,8 +16,7 @@ public class AttachTransform : MonoBehaviour
     {
         if (target != null)
         {
-            var q2 = Quaternion.Euler(rotation);
-            transform.rotation = target.rotation * q2;
+            transform.rotation = target.rotation * Quaternion.Euler(rotation);
             transform.position = target.position + target.rotation * offset;
         }
     }

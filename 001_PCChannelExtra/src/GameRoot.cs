@@ -67,8 +67,7 @@ public class GameRoot : MonoBehaviour, IFeature, IExecute
         RGUIEngine.Initialize();
         StringPool.ReadDataInSo(Resources.Load<WebGLStringPoolSetting>("WebGLStringPoolSetting"));
         LoadRGUIDatas();
-        var splitWindow = GameObject.Find("GameRoot/UILayer/WebGLWasmSplitWindow");
-        wasmSplitWindow.Initialize(splitWindow);
+        wasmSplitWindow.Initialize(GameObject.Find("GameRoot/UILayer/WebGLWasmSplitWindow"));
         profileWindow.Initialize(GameObject.Find("GameRoot/UILayer/ProfileWindow"));
         if (GetSetting("profile_window", "0") == "1") profileWindow.Open();
         switch (channel)

@@ -31,8 +31,7 @@ public class UICameraSnapshotF4 : MonoBehaviour
     void Awake()
     {
         this.camera = this.GetComponent<Camera>();
-        var tag = this.camera.tag;
-        this.blur = new BlurNewF4(tag);
+        this.blur = new BlurNewF4(this.camera.tag);
         this.blur.SetValueAll(this.gaussianMaxRadius, this.iteration);
 
         var uiRoot = GameObject.Find("GameRoot/UICamera");

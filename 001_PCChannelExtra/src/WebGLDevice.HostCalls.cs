@@ -466,16 +466,12 @@ public partial class WebGLDevice
 
     public static int GetWxSysScreenWidth()
     {
-        int width = 0;
-
-        return width;
+        return 0;
     }
 
     public static int GetWxSysScreenHeight()
     {
-        int height = 0;
-
-        return height;
+        return 0;
     }
 
     public static void CreateAuthorizeButton(int x, int y, int width, int height, Action<string[]> callback)

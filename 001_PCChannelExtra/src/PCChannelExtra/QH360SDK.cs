@@ -257,7 +257,7 @@ namespace PCChannelExtra
         {
             // The result is ignored. The reset lets a later Init run the whole delayed start
             // again.
-            var resValue = QH360SDK.GameEngine_Release_f(this.m_pNativeObject);
+            QH360SDK.GameEngine_Release_f(this.m_pNativeObject);
             this.isInit = false;
             this.sdkInitSucc = false;
             this.curHwnd = System.IntPtr.Zero;
