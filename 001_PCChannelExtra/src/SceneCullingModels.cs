@@ -349,7 +349,7 @@ public class SceneCullingModels
             }
 
             if (SceneOptimize.CameraCullingDisType.CullNone == cullingRenderer.cullingDisType
-            || (int)cullingRenderer.cullingDisType >= 11)
+            || (int)cullingRenderer.cullingDisType >= (int)SceneOptimize.CameraCullingDisType.CullNone)
             {
                 SetRendererActive(cullingRenderer, isActive);
                 continue;
@@ -692,7 +692,7 @@ public class SceneCullingModels
             dis = SceneOptimize.CameraCullingDisType.Cull30;
         }
 
-        if ((int)dis >= 11)
+        if ((int)dis >= (int)SceneOptimize.CameraCullingDisType.CullNone)
         {
             dis = SceneOptimize.CameraCullingDisType.CullNone;
         }
