@@ -249,7 +249,7 @@ public class SceneCullingModels
         // After two full passes the scan stops while the center stays where it was. Any movement
         // resumes it and resets the reference position. The starting sentinel position means the
         // first check never matches.
-        if ((int)(curCheckCullingLoop - lastCheckCullingLoop) >= 2)
+        if (curCheckCullingLoop - lastCheckCullingLoop >= 2)
         {
             if (centerPosition == lastCenterPosition)
             {
@@ -349,7 +349,7 @@ public class SceneCullingModels
             }
 
             if (SceneOptimize.CameraCullingDisType.CullNone == cullingRenderer.cullingDisType
-            || (int)cullingRenderer.cullingDisType >= 11)
+            || (int)cullingRenderer.cullingDisType >= (int)SceneOptimize.CameraCullingDisType.CullNone)
             {
                 SetRendererActive(cullingRenderer, isActive);
                 continue;
@@ -692,7 +692,7 @@ public class SceneCullingModels
             dis = SceneOptimize.CameraCullingDisType.Cull30;
         }
 
-        if ((int)dis >= 11)
+        if ((int)dis >= (int)SceneOptimize.CameraCullingDisType.CullNone)
         {
             dis = SceneOptimize.CameraCullingDisType.CullNone;
         }
