@@ -35,14 +35,14 @@ namespace LuaInterface
                 ToLua.CheckArgsCount(L, 1);
                 if (LuaState.K(L).Type(1) != KeraLua.LuaType.String)
                 {
-                    ToLua.Push(L, (object)ToLua.CheckMonoType(L, 1));
+                    ToLua.Push(L, ToLua.CheckMonoType(L, 1));
                     return 1;
                 }
                 string name = ToLua.CheckString(L, 1);
                 Type type = null;
                 foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
                     type = type ?? asm.GetType(name);
-                ToLua.Push(L, (object)type);
+                ToLua.Push(L, type);
                 return 1;
             }
             catch (Exception e)

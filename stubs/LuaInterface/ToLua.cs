@@ -219,11 +219,11 @@ namespace LuaInterface
 
         public static void Push(IntPtr L, Color c) { PushFields(LuaState.K(L), "r", c.r, "g", c.g, "b", c.b, "a", c.a); }
 
-        public static void PushSealed<T>(IntPtr L, T o) { Push(L, (object)o); }
+        public static void PushSealed<T>(IntPtr L, T o) { Push(L, o); }
 
         public static void PushObject(IntPtr L, object o) { Push(L, o); }
 
-        public static void PushValue(IntPtr L, ValueType v) { Push(L, (object)v); }
+        public static void PushValue(IntPtr L, ValueType v) { Push(L, v); }
 
         static void PushFields(Lua l, params object[] kv)
         {

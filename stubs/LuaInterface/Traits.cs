@@ -14,7 +14,7 @@ namespace LuaInterface
 
     public static class StackTraits<T>
     {
-        public static Action<IntPtr, T> Push = (L, value) => ToLua.Push(L, (object)value);
+        public static Action<IntPtr, T> Push = (L, value) => ToLua.Push(L, value);
         public static Func<IntPtr, int, T> Check = (L, pos) => (T)ToLua.ToType(L, pos, typeof(T), false);
     }
 
