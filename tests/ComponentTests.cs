@@ -323,11 +323,11 @@ public class ComponentTests
             return r;
         }
         MeshRenderer near = Model("near", 10), far = Model("far", 100), farBig = Model("farBig", 100);
-        var T = SceneOptimize.CameraCullingDisType.Cull30;
-        var B = SceneOptimize.CameraCullingDisType.Cull120;
+        var cull30 = SceneOptimize.CameraCullingDisType.Cull30;
+        var cull120 = SceneOptimize.CameraCullingDisType.Cull120;
         var culling = new SceneCullingModels();
         // One tier for each object, then one for each of its renderers.
-        culling.Initialize(main, new[] { T, T, T, T, B, B }, new int[0], new int[0], new int[0]);
+        culling.Initialize(main, new[] { cull30, cull30, cull30, cull30, cull120, cull120 }, new int[0], new int[0], new int[0]);
         var center = new GameObject("center").transform;
         culling.SetCenterPoint(center);
 
