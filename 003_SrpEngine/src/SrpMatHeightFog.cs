@@ -14,9 +14,9 @@ namespace SrpEngine
         public Color heightColor;
         private static int _heightColorId;
         public float fogDensity = 1;
-        private static int _fogDensity;
+        private static int _fogDensityId;
         public float fogRate = 0.5f;
-        private static int _fogRate;
+        private static int _fogRateId;
         public float heightStart = 212.5f;
         private static int _heightStartId;
         public float heightEnd = 360.9f;
@@ -42,8 +42,8 @@ namespace SrpEngine
         {
             _heightColorId = Shader.PropertyToID("_FogHightColor");
             _heightColorId = Shader.PropertyToID("_FogHightColor");
-            _fogDensity = Shader.PropertyToID("_FogDensity");
-            _fogRate = Shader.PropertyToID("_FogRate");
+            _fogDensityId = Shader.PropertyToID("_FogDensity");
+            _fogRateId = Shader.PropertyToID("_FogRate");
             _heightStartId = Shader.PropertyToID("_FogHightStart");
             _heightEndId = Shader.PropertyToID("_FogHightEnd");
             _heightRateId = Shader.PropertyToID("_FogHightRate");
@@ -83,8 +83,8 @@ namespace SrpEngine
             CommandBuffer cmd = CommandBufferPool.Get("SetHeightfog");
 
             cmd.SetGlobalColor(_heightColorId, heightColor);
-            cmd.SetGlobalFloat(_fogDensity, fogDensity);
-            cmd.SetGlobalFloat(_fogRate, fogRate);
+            cmd.SetGlobalFloat(_fogDensityId, fogDensity);
+            cmd.SetGlobalFloat(_fogRateId, fogRate);
             cmd.SetGlobalFloat(_heightStartId, heightStart);
             cmd.SetGlobalFloat(_heightEndId, heightEnd);
             cmd.SetGlobalFloat(_heightRateId, heightRate);

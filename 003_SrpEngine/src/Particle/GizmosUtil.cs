@@ -150,7 +150,7 @@ namespace SrpEngine.Particle
             Matrix4x4 trs = Matrix4x4.TRS(pos, rotation, scale);
             // The top circle at local height 1 uses radius*(1+k); at 0 degrees that is twice the
             // base radius.
-            float smallRadius = (1 + k) * radius;
+            float topRadius = (1 + k) * radius;
 
             DrawCircle(trs, radius, segments, color, Vector3.zero);
             DrawCircle(trs, radius * (k + 1), segments, color, new Vector3(0,1,0));
@@ -158,10 +158,10 @@ namespace SrpEngine.Particle
             Vector3 backPos = trs.MultiplyPoint(new Vector3(0, 0, -radius));
             Vector3 leftPos = trs.MultiplyPoint(new Vector3(radius, 0, 0));
             Vector3 rightPos = trs.MultiplyPoint(new Vector3(-radius, 0, 0));
-            Vector3 frontHeightPos = trs.MultiplyPoint(new Vector3(0, 1, smallRadius));
-            Vector3 backHeightPos = trs.MultiplyPoint(new Vector3(0, 1, -smallRadius));
-            Vector3 leftHeightPos = trs.MultiplyPoint(new Vector3(smallRadius, 1, 0));
-            Vector3 rightHeightPos = trs.MultiplyPoint(new Vector3(-smallRadius, 1, 0));
+            Vector3 frontHeightPos = trs.MultiplyPoint(new Vector3(0, 1, topRadius));
+            Vector3 backHeightPos = trs.MultiplyPoint(new Vector3(0, 1, -topRadius));
+            Vector3 leftHeightPos = trs.MultiplyPoint(new Vector3(topRadius, 1, 0));
+            Vector3 rightHeightPos = trs.MultiplyPoint(new Vector3(-topRadius, 1, 0));
             Gizmos.DrawLine(frontPos, frontHeightPos);
             Gizmos.DrawLine(backPos, backHeightPos);
             Gizmos.DrawLine(leftPos, leftHeightPos);

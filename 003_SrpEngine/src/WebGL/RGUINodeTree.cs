@@ -71,10 +71,10 @@ namespace SrpEngine.WebGL
             // Dictionary.Add throws if the same transform is already registered.
             transformNodeDic.Add(node.rectTransform, node);
             node.canvasRenderer = transform.GetComponent<CanvasRenderer>();
-            var isCanvasNode = transform.GetComponent<Canvas>();
+            var canvas = transform.GetComponent<Canvas>();
             // A node without its own Canvas inherits the nearest ancestor canvas and canvas node.
-            node.canvas = null != isCanvasNode ? isCanvasNode : parent.canvas;
-            node.canvasNode = null != isCanvasNode ? node : parent.canvasNode;
+            node.canvas = null != canvas ? canvas : parent.canvas;
+            node.canvasNode = null != canvas ? node : parent.canvasNode;
             node.entity = transform.GetComponent<RGUIEntity>();
             if (null == node.entity)
             {

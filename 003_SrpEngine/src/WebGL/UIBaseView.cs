@@ -50,11 +50,11 @@ namespace SrpEngine.WebGL
 
         private void UpdateFullScreen()
         {
-            var count = isFullScreen && isActiveAndEnabled;
-            if (count == isCounted)
+            var shouldCount = isFullScreen && isActiveAndEnabled;
+            if (shouldCount == isCounted)
                 return;
-            isCounted = count;
-            fullScreenCount += count ? 1 : -1;
+            isCounted = shouldCount;
+            fullScreenCount += shouldCount ? 1 : -1;
             WebGLGameEngineEvent.SetIsInFullScreenView(fullScreenCount > 0);
         }
     }
