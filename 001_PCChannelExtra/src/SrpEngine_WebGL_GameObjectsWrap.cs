@@ -281,25 +281,25 @@ public class SrpEngine_WebGL_GameObjectsWrap
 			// becomes false, so Lua cannot request a reload without also passing a callback.
 			if (count == 1)
 			{
-				int _creatorResBundleNameID = (int)LuaDLL.luaL_checknumber(L, 1);
+				int _id = (int)LuaDLL.luaL_checknumber(L, 1);
 				// Returns nothing to Lua, so a script has no way to tell whether anything was
 				// released.
-				SrpEngine.WebGL.GameObjects.Release(_creatorResBundleNameID, null, false);
+				SrpEngine.WebGL.GameObjects.Release(_id, null, false);
 				return 0;
 			}
 			else if (count == 2)
 			{
-				int _creatorResBundleNameID = (int)LuaDLL.luaL_checknumber(L, 1);
+				int _id = (int)LuaDLL.luaL_checknumber(L, 1);
 				System.Action<UnityEngine.GameObject> _onRelease = (System.Action<UnityEngine.GameObject>)ToLua.CheckDelegate<System.Action<UnityEngine.GameObject>>(L, 2);
-				SrpEngine.WebGL.GameObjects.Release(_creatorResBundleNameID, _onRelease, false);
+				SrpEngine.WebGL.GameObjects.Release(_id, _onRelease, false);
 				return 0;
 			}
 			else if (count == 3)
 			{
-				int _creatorResBundleNameID = (int)LuaDLL.luaL_checknumber(L, 1);
+				int _id = (int)LuaDLL.luaL_checknumber(L, 1);
 				System.Action<UnityEngine.GameObject> _onRelease = (System.Action<UnityEngine.GameObject>)ToLua.CheckDelegate<System.Action<UnityEngine.GameObject>>(L, 2);
 				bool _reload = LuaDLL.luaL_checkboolean(L, 3);
-				SrpEngine.WebGL.GameObjects.Release(_creatorResBundleNameID, _onRelease, _reload);
+				SrpEngine.WebGL.GameObjects.Release(_id, _onRelease, _reload);
 				return 0;
 			}
 			else

@@ -200,14 +200,14 @@ namespace SrpEngine.WebGL
         /// Releases the instance of a handle into its pool, or destroys it when reload is set. A
         /// load still under way is cancelled.
         /// </summary>
-        public static void Release(int creatorResBundleNameID, Action<GameObject> onRelease, bool reload)
+        public static void Release(int id, Action<GameObject> onRelease, bool reload)
         {
-            if (!items.TryGetValue(creatorResBundleNameID, out var item))
+            if (!items.TryGetValue(id, out var item))
             {
                 return;
             }
 
-            items.Remove(creatorResBundleNameID);
+            items.Remove(id);
             AssetLoadPools.Release(item.assetLoadId);
             var go = item.gameObject;
             if (go == null)
