@@ -176,7 +176,7 @@ namespace SrpEngine.WebGL
         {
             // Builds one pool per enum value 0 through 10, in the same order as the ComType values
             // used to index them.
-            comPools = new Pooltem[11];
+            comPools = new Pooltem[(int)RGUICore.ComType.Max];
             for (int i = 0; i < comPools.Length; i++)
             {
                 var comType = (RGUICore.ComType)i;
