@@ -86,11 +86,11 @@ namespace SrpEngine.WebGL
         {
             // LayoutElement的Size发生了变化
             bool                      sizeChanged = false;
-            // Any one of the node.flag bits 2, 16 or 32 counts as a size change; other bits never
+            // Any one of the node.flag bits WS, TP or AE counts as a size change; other bits never
             // trigger a relayout.
-            if ((node.flag & 2)  != 0 ||
-                (node.flag & 16) != 0 ||
-                (node.flag & 32) != 0 )
+            if ((node.flag & (int)Flag.WS)  != 0 ||
+                (node.flag & (int)Flag.TP) != 0 ||
+                (node.flag & (int)Flag.AE) != 0 )
                     sizeChanged = true;
 
             if (!sizeChanged)
@@ -116,9 +116,9 @@ namespace SrpEngine.WebGL
         // 影响ClipRect的组件 如果发生变化需要更新节点
         private void                  TryUpdateClipRect()
         {
-            // Only nodes with flag bit 2 recompute their clip rect; all others keep their current
+            // Only nodes with flag bit WS recompute their clip rect; all others keep their current
             // one.
-            if ((node.flag & 2) == 0)
+            if ((node.flag & (int)Flag.WS) == 0)
                 return;
 
             var parent = node.parent;
