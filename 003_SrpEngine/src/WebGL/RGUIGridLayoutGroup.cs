@@ -117,10 +117,10 @@ namespace SrpEngine.WebGL
             // bottom.
             padding = new RectOffset((int)vec4.x, (int)vec4.y, (int)vec4.z, (int)vec4.w);
 
-            var vec4_2 = RGUIDatas.GetVector4(param.cellSizeAndSpacingVecId);
+            var cellSizeAndSpacing = RGUIDatas.GetVector4(param.cellSizeAndSpacingVecId);
             // One vector packs cell size in xy and spacing in zw.
-            cellSize = new Vector2(vec4_2.x, vec4_2.y);
-            spacing = new Vector2(vec4_2.z, vec4_2.w);
+            cellSize = new Vector2(cellSizeAndSpacing.x, cellSizeAndSpacing.y);
+            spacing = new Vector2(cellSizeAndSpacing.z, cellSizeAndSpacing.w);
 
             // Casts are unchecked. A byte outside an enum keeps its raw value, and an unknown
             // constraint takes the flexible branches.

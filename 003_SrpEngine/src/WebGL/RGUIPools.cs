@@ -106,7 +106,7 @@ namespace SrpEngine.WebGL
                 case RGUICore.ComType.ScrollRect:
                     return CreateScrollRect;
                 case RGUICore.ComType.GraphicRaycaster:
-                    return GraphicRaycaster;
+                    return CreateGraphicRaycaster;
                 default:
                     Debug.LogErrorFormat("[RGUIPools] GetCreateComAction失败！未提供对应的实例化方法： {0}", comType);
                     break;
@@ -155,7 +155,7 @@ namespace SrpEngine.WebGL
         {
             return new RGUIScrollRect();
         }
-        private static RGUICom GraphicRaycaster()
+        private static RGUICom CreateGraphicRaycaster()
         {
             return new RGUIGraphicRaycaster();
         }
