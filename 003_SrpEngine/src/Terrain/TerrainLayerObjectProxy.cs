@@ -21,8 +21,7 @@ namespace SrpEngine.Terrain
                 return null;
             }
 
-            var activeScene = SceneManager.GetActiveScene();
-            var rootObjects = activeScene.GetRootGameObjects();
+            var rootObjects = scene.GetRootGameObjects();
 
             // Only the active scene is searched, and the first proxy whose path matches exactly
             // wins; later duplicates are never returned.
