@@ -107,9 +107,7 @@ namespace SrpEngine.Terrain
             y = Mathf.Clamp(y, 0, heightmapResolution - 1);
 
             // Row-major lookup: with resolution 1025, (x=3, y=2) reads index 2*1025+3 = 2053.
-            float height = this.heights[y * heightmapResolution + x];
-
-            return height;
+            return this.heights[y * heightmapResolution + x];
         }
 
         /// <summary>
