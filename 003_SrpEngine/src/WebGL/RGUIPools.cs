@@ -106,7 +106,7 @@ namespace SrpEngine.WebGL
                 case RGUICore.ComType.ScrollRect:
                     return CreateScrollRect;
                 case RGUICore.ComType.GraphicRaycaster:
-                    return GraphicRaycaster;
+                    return CreateGraphicRaycaster;
                 default:
                     Debug.LogErrorFormat("[RGUIPools] GetCreateComAction失败！未提供对应的实例化方法： {0}", comType);
                     break;
@@ -155,7 +155,7 @@ namespace SrpEngine.WebGL
         {
             return new RGUIScrollRect();
         }
-        private static RGUICom GraphicRaycaster()
+        private static RGUICom CreateGraphicRaycaster()
         {
             return new RGUIGraphicRaycaster();
         }
@@ -176,7 +176,7 @@ namespace SrpEngine.WebGL
         {
             // Builds one pool per enum value 0 through 10, in the same order as the ComType values
             // used to index them.
-            comPools = new Pooltem[11];
+            comPools = new Pooltem[(int)RGUICore.ComType.Max];
             for (int i = 0; i < comPools.Length; i++)
             {
                 var comType = (RGUICore.ComType)i;
