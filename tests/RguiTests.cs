@@ -234,6 +234,49 @@ public class RguiTests
     }
 
     [Fact]
+    public void ChildResizedByItsParentsLayoutIsRenderedThatFrame()
+    {
+        try
+        {
+            var n = Scene();
+            var e0 = RGUINodeTree.GetNodeInTransform(n["e0"]);
+            n["e0"].sizeDelta = new Vector2(5, 5);
+            EngineLoop.Step();
+            // only the group is dirty; its layout resizes the deeper element
+            RGUINodeTree.SetDirty(RGUINodeTree.GetNodeInTransform(n["dir"]));
+            EngineLoop.Step();
+            Assert.Equal(new Vector2(50, 20), n["e0"].sizeDelta);
+            Assert.Equal(0, e0.flag & ((int)Flag.DT | (int)Flag.WS));
+        }
+        finally { Stop(); }
+    }
+
+    [Fact]
+    public void ReparentedNodesFollowTheirNewParent()
+    {
+        var errors = new List<string>();
+        Application.LogCallback log = (c, s, t) => { if (t == LogType.Exception) errors.Add(c); };
+        Application.logMessageReceived += log;
+        try
+        {
+            var n = Scene(s => s["grid"].gameObject.AddComponent<Canvas>());
+            var grid = RGUINodeTree.GetNodeInTransform(n["grid"]);
+            var inside = RGUINodeTree.GetNodeInTransform(n["inside"]);
+            // the children of a moved node take the canvas of its new place
+            n["mask"].SetParent(n["c0"], false);
+            Assert.Same(grid.canvas, inside.canvas);
+            Assert.Same(grid, inside.canvasNode);
+            Assert.Equal(grid.depth + 3, inside.depth);
+
+            // a node moved to the scene root falls back to the root node
+            n["e0"].SetParent(null, false);
+            Assert.Empty(errors);
+            Assert.Same(RGUINode.rootNode, RGUINodeTree.GetNodeInTransform(n["e0"]).parent);
+        }
+        finally { Application.logMessageReceived -= log; Stop(); }
+    }
+
+    [Fact]
     public void RaycastHitsTopNodeUnderPoint()
     {
         try

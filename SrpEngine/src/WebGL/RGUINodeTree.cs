@@ -187,7 +187,7 @@ namespace SrpEngine.WebGL
                 return;
             node.flag |= (byte)Flag.TF;
             var parentTransform = node.rectTransform.parent;
-            if (!transformNodeDic.TryGetValue(parentTransform, out var parentNode))
+            if (null == parentTransform || !transformNodeDic.TryGetValue(parentTransform, out var parentNode))
             {
                 parentNode = RGUINode.rootNode;
             }
@@ -196,7 +196,14 @@ namespace SrpEngine.WebGL
                 node.ChangeParentNode(parentNode);
                 node.flag |= (byte)Flag.TP;
             }
-            // Depth is recomputed from the new parent; descendants keep their old depth here.
+            // Descendants get this call too, after their parent, and follow its canvas here.
+            else if ((null == node.canvas || node.canvas.transform != node.rectTransform) && node.canvasNode != parentNode.canvasNode)
+            {
+                node.canvas = parentNode.canvas;
+                node.canvasNode = parentNode.canvasNode;
+                node.flag |= (int)RGUINodeFlagType.DirtyCustomChannel;
+            }
+            // Depth is recomputed from the new parent; descendants get their own call and follow it.
             node.depth = parentNode.depth + 1;
             SetDirty(node);
         }
@@ -224,6 +231,10 @@ namespace SrpEngine.WebGL
             if (updateState == UpdateState.Layouting)
             {
                 dirtyDepthLists[node.depth].Add(node);
+                if (node.depth >= dirtyDepthCount)
+                {
+                    dirtyDepthCount = node.depth + 1;
+                }
             }
             else if (updateState == UpdateState.None)
             {
